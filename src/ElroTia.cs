@@ -2143,10 +2143,9 @@ namespace ElroTia
 			}
 			if (e.ColumnIndex < 0 && e.RowIndex >= 0)
 			{
-				// No CurrentCell is set here, unlike the item grid, so rGEdit uses whatever row is
-				// current in the rule grid.
 				e.ContextMenuStrip = this.rGridContextMenuStrip;
 				((DataGridView)sender).Rows[e.RowIndex].Selected = true;
+				((DataGridView)sender).CurrentCell = ((DataGridView)sender).Rows[e.RowIndex].Cells[0];
 			}
 		}
 
@@ -3230,6 +3229,6 @@ namespace ElroTia
 		/// <summary>
 		/// Suffix for the window title, after the current file name.
 		/// </summary>
-		private static string s_strProgram = "E Master";
+		internal static string s_strProgram = "E Master";
 	}
 }

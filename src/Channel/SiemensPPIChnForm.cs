@@ -284,6 +284,7 @@ namespace ElroTia.Channel
             this.chnParityComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.chnParityComboBox.FormattingEnabled = true;
             this.chnParityComboBox.Name = "chnParityComboBox";
+            this.chnParityComboBox.SelectionChangeCommitted += new System.EventHandler(this.chnParityComboBox_SelectionChangeCommitted);
             // 
             // chnBitsComboBox
             // 

@@ -2,7 +2,7 @@ namespace ElroTia.Channel {
    using System;
    using System.Collections.Generic;
    using System.Windows.Forms;
-   using ElroTia.DataClass;
+   using global::ElroTia.DataClass;
 
    public partial class ChannelConfigForm : Form {
 

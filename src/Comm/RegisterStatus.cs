@@ -90,7 +90,7 @@ namespace ElroTia.Comm
             lsReq.Add((byte)(ushCount & 0xFF));
 
             // The CRC goes in low byte first, unlike address and count, which go high byte first.
-            uint uiCRC = ElroTia.DataClass.ConfBase.CRC16Modbus(lsReq.ToArray(), lsReq.Count);
+            uint uiCRC = global::ElroTia.DataClass.ConfBase.CRC16Modbus(lsReq.ToArray(), lsReq.Count);
 
             lsReq.Add((byte)(uiCRC & 0xFF));
             lsReq.Add((byte)((uiCRC>> 8) & 0xFF));
@@ -118,7 +118,7 @@ namespace ElroTia.Comm
                 lsReq.Add(szVal[i]);
             }
 
-            uint uiCRC = ElroTia.DataClass.ConfBase.CRC16Modbus(lsReq.ToArray(), lsReq.Count);
+            uint uiCRC = global::ElroTia.DataClass.ConfBase.CRC16Modbus(lsReq.ToArray(), lsReq.Count);
 
             lsReq.Add((byte)(uiCRC & 0xFF));
             lsReq.Add((byte)((uiCRC >> 8) & 0xFF));
@@ -152,7 +152,7 @@ namespace ElroTia.Comm
             // buffer is then dropped so stale bytes do not start the next attempt.
             if(0 != iFlag)
             {
-                strTip = ElroTia.Properties.Resources.MsgErrRegRpy;
+                strTip = global::ElroTia.Properties.Resources.MsgErrRegRpy;
                 SESerial.Instance.DiscardInBuffer();
                 return false;
             }
@@ -189,7 +189,7 @@ namespace ElroTia.Comm
 
             if (0 != iFlag)
             {
-                strTip = ElroTia.Properties.Resources.MsgErrRegRpy;
+                strTip = global::ElroTia.Properties.Resources.MsgErrRegRpy;
                 SESerial.Instance.DiscardInBuffer();
                 return false;
             }
@@ -233,7 +233,7 @@ namespace ElroTia.Comm
             // CRC sits after the data, low byte first, and covers every byte before it. E.g. byte
             // count 4 gives a 9-byte frame: CRC over bytes 0..6, low byte at 7, high byte at 8.
             int iCRCNR = (szData[iFirst + 1] << 8) + szData[iFirst];
-            int iCRCCalc = (int)ElroTia.DataClass.ConfBase.CRC16Modbus(szData, iFirst);
+            int iCRCCalc = (int)global::ElroTia.DataClass.ConfBase.CRC16Modbus(szData, iFirst);
             if(iCRCNR != iCRCCalc)
             {
                 return -1;
@@ -283,7 +283,7 @@ namespace ElroTia.Comm
             iFirst += 2;
 
             int iCRCNR = (szData[iFirst + 1] << 8) + szData[iFirst];
-            int iCRCCalc = (int)ElroTia.DataClass.ConfBase.CRC16Modbus(szData, iFirst);
+            int iCRCCalc = (int)global::ElroTia.DataClass.ConfBase.CRC16Modbus(szData, iFirst);
             if (iCRCNR != iCRCCalc)
             {
                 return -1;
@@ -338,7 +338,7 @@ namespace ElroTia.Comm
                 return dic[ushData];
             }
 
-            return ElroTia.Properties.Resources.RegUnknown;
+            return global::ElroTia.Properties.Resources.RegUnknown;
         }
 
         private string ParseString(byte[] szData, int iOffset = 0)
@@ -518,34 +518,34 @@ namespace ElroTia.Comm
 
         public static Dictionary<ushort, string> s_dicDTU = new Dictionary<ushort, string>()
         {
-            {0x01, ElroTia.Properties.Resources.RegDTU_1 }, {0x02, ElroTia.Properties.Resources.RegDTU_2 },
+            {0x01, global::ElroTia.Properties.Resources.RegDTU_1 }, {0x02, global::ElroTia.Properties.Resources.RegDTU_2 },
         };
 
         public static Dictionary<ushort, string> s_dicRS = new Dictionary<ushort, string>()
         {
-            {0x0, ElroTia.Properties.Resources.RegRS_0 }, {0x01, ElroTia.Properties.Resources.RegRS_1 },
+            {0x0, global::ElroTia.Properties.Resources.RegRS_0 }, {0x01, global::ElroTia.Properties.Resources.RegRS_1 },
         };
 
         public static Dictionary<ushort, string> s_dicGPRS = new Dictionary<ushort, string>()
         {
-            {0x0, ElroTia.Properties.Resources.RegGPRS_0 }, { 0x1, ElroTia.Properties.Resources.RegGPRS_1 },{ 0x2, ElroTia.Properties.Resources.RegGPRS_2 },
+            {0x0, global::ElroTia.Properties.Resources.RegGPRS_0 }, { 0x1, global::ElroTia.Properties.Resources.RegGPRS_1 },{ 0x2, global::ElroTia.Properties.Resources.RegGPRS_2 },
         };
 
         public static Dictionary<ushort, string> s_dicMqtt = new Dictionary<ushort, string>()
         {
-            {0x0, ElroTia.Properties.Resources.RegMqtt_0 },{ 0x1, ElroTia.Properties.Resources.RegMqtt_1 } ,
+            {0x0, global::ElroTia.Properties.Resources.RegMqtt_0 },{ 0x1, global::ElroTia.Properties.Resources.RegMqtt_1 } ,
         };
 
         public static Dictionary<ushort, string> s_dicGPS = new Dictionary<ushort, string>()
         {
-            {0x0, ElroTia.Properties.Resources.RegGPS_0 },{ 0x1, ElroTia.Properties.Resources.RegGPS_1 } ,
+            {0x0, global::ElroTia.Properties.Resources.RegGPS_0 },{ 0x1, global::ElroTia.Properties.Resources.RegGPS_1 } ,
         };
 
         public static Dictionary<ushort, string> s_dicErr = new Dictionary<ushort, string>()
         {
-            {0x0, ElroTia.Properties.Resources.RegSysErr_0 },{ 0x1, ElroTia.Properties.Resources.RegSysErr_1 } ,
-            { 0x2, ElroTia.Properties.Resources.RegSysErr_2 },{ 0x3, ElroTia.Properties.Resources.RegSysErr_3 } ,
-            { 0x4, ElroTia.Properties.Resources.RegSysErr_4 },
+            {0x0, global::ElroTia.Properties.Resources.RegSysErr_0 },{ 0x1, global::ElroTia.Properties.Resources.RegSysErr_1 } ,
+            { 0x2, global::ElroTia.Properties.Resources.RegSysErr_2 },{ 0x3, global::ElroTia.Properties.Resources.RegSysErr_3 } ,
+            { 0x4, global::ElroTia.Properties.Resources.RegSysErr_4 },
         };
 
         /// <summary>

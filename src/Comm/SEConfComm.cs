@@ -38,7 +38,7 @@ namespace ElroTia.Comm
 
         private static int s_iWDelay = SESettings.Default.ConfWDelay;
 
-        private ElroTia.DataClass.ConfBase m_cConf;
+        private global::ElroTia.DataClass.ConfBase m_cConf;
 
         private int m_iParts;
 

@@ -233,10 +233,7 @@ namespace ElroTia.Config
             get
             {
                 try {
-                    // Reads through ConfigurationManager.AppSettings, which is cached separately
-                    // from the config object used by the setter. A value set here is therefore not
-                    // seen by this getter until the file is saved and the cache is refreshed.
-                    return ConfigurationManager.AppSettings["Language"].ToString(); }
+                    return config.AppSettings.Settings["Language"].Value.ToString(); }
                 catch (Exception ex) {
                     Console.WriteLine("Lang: " + ex.Message);
                     // A missing key makes ToString throw on null, which lands here, so an absent

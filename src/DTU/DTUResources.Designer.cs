@@ -59,6 +59,24 @@ namespace ElroTia.DTU
             }
         }
         
+        internal static string DTUBIDLanvotix {
+            get {
+                return ResourceManager.GetString("DTUBIDLanvotix", resourceCulture);
+            }
+        }
+        
+        internal static string DTUBIDMidevel {
+            get {
+                return ResourceManager.GetString("DTUBIDMidevel", resourceCulture);
+            }
+        }
+        
+        internal static string DTUBIDPrirora {
+            get {
+                return ResourceManager.GetString("DTUBIDPrirora", resourceCulture);
+            }
+        }
+        
         internal static string DTUBIDOutes {
             get {
                 return ResourceManager.GetString("DTUBIDOutes", resourceCulture);

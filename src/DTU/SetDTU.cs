@@ -292,7 +292,7 @@ namespace ElroTia.DTU
         private void InitIDs()
         {
             // If no cloud list is configured, only the custom entry is offered.
-            ElroTia.Config.DTUCloudCollection listCloud = ElroTia.Config.SESettings.Default.DTUCloud;
+            global::ElroTia.Config.DTUCloudCollection listCloud = global::ElroTia.Config.SESettings.Default.DTUCloud;
             if (listCloud == null)
             {
                 return;

@@ -11,6 +11,18 @@ namespace ElroTia.DataClass
     public class ConfFormGuide
     {
         /// <summary>
+        /// The codes the Detect methods return, and the keys of s_dicError.
+        /// </summary>
+        public enum bINPUTERROR
+        {
+            NONE = 0,
+            EMPTY = 1,
+            OUTOFLEN = 2,
+            DATAFORMAT = 3,
+            OUTOFRANGE = 4
+        }
+
+        /// <summary>
         /// Error texts keyed by the int codes the Detect methods return; code 0 means no error and
         /// maps to an empty string.
         /// </summary>

@@ -967,9 +967,9 @@ namespace ElroTia.DataClass
             // text, which DetectValid then rejects. Non-numeric text is kept as display text.
             if (byte.TryParse(ls[i].Trim(), out byMathop))
             {
-                if (s_dicExtra.Keys.Contains(byMathop))
+                if (ItemGridData.s_dicExtra.Keys.Contains(byMathop))
                 {
-                    ((DLT645ItemGrid)cItemGrid).Mathop = s_dicExtra[byMathop];
+                    ((DLT645ItemGrid)cItemGrid).Mathop = ItemGridData.s_dicExtra[byMathop];
                 }
                 else
                 {
@@ -1036,8 +1036,8 @@ namespace ElroTia.DataClass
             // Operations 1 and 3 need a decimal value A of at most 19 characters, such as "-12.5".
             // Operation 2 needs a hex value A of at most 10 characters, "0x" plus 8 digits.
             // Operation 0 checks no values.
-            if ((((DLT645ItemGrid)cItem).Mathop.Equals(s_dicExtra[(byte)1])) ||
-                (((DLT645ItemGrid)cItem).Mathop.Equals(s_dicExtra[(byte)3])))
+            if ((((DLT645ItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[(byte)1])) ||
+                (((DLT645ItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[(byte)3])))
             {
                 iErr = ConfFormGuide.DetectTextFormat(((DLT645ItemGrid)cItem).MathValA.Trim(), @"^[-]?(0|[1-9][0-9]*)([.][0-9]+)?$", 19, out bErr);
                 if (bErr)
@@ -1046,7 +1046,7 @@ namespace ElroTia.DataClass
                     return false;
                 }
             }
-            else if (((DLT645ItemGrid)cItem).Mathop.Equals(s_dicExtra[(byte)2]))
+            else if (((DLT645ItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[(byte)2]))
             {
                 iErr = ConfFormGuide.DetectTextFormat(((DLT645ItemGrid)cItem).MathValA.Trim(), @"0[xX][0-9a-fA-F]+$", sizeof(int) * 2 + 2, out bErr);
                 if (bErr)
@@ -1056,7 +1056,7 @@ namespace ElroTia.DataClass
                 }
             }
             // Only operation 3 uses value B, which must also be decimal.
-            if ((((DLT645ItemGrid)cItem).Mathop.Equals(s_dicExtra[(byte)3])))
+            if ((((DLT645ItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[(byte)3])))
             {
                 iErr = ConfFormGuide.DetectTextFormat(((DLT645ItemGrid)cItem).MathValB.Trim(), @"^[-]?(0|[1-9][0-9]*)([.][0-9]+)?$", 19, out bErr);
                 if (bErr)

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ElroTia.Config;
 using System.Text;
 using ElroTia.Properties;
 
@@ -100,7 +101,7 @@ namespace ElroTia.DataClass
             //地址格式检测
             int iErr = ConfFormGuide.DetectTextFormat(((FXSerialItemGrid)cItem).ItmAddr.Trim(),
                 @"^[XYSTCDM]?[0-9]{1,4}$",
-                (int)ConfFormGuide.ErrorCode.ErrRange, out bErr);
+                Constants.C_ITM_FXSER_ADDR_LEN, out bErr);
             if (bErr)
             {
                 // The error text names the line and the address column, and returns on the first

@@ -196,6 +196,68 @@ namespace ElroTia.DataClass
 			}
 			return iEndRows;
 		}
+		/// <summary>
+		/// 读取Excel文件首个工作表到 m_lLines（首行为表头）
+		/// </summary>
+		protected bool ReadExcel()
+		{
+			Excel.Application xlApp = new Excel.Application();
+			Excel.Workbook xlBook = null;
+			try
+			{
+				xlBook = xlApp.Workbooks.Open(m_strFile);
+				return ParseExcel((Excel.Worksheet)xlBook.ActiveSheet);
+			}
+			catch (Exception ex)
+			{
+				m_strErr = ex.Message;
+				return false;
+			}
+			finally
+			{
+				if (xlBook != null) xlBook.Close(false);
+				xlApp.Quit();
+				ReleaseObject(xlApp);
+			}
+		}
+		/// <summary>
+		/// 将表头和各行写入Excel文件，按扩展名保存为.xls或.xlsx
+		/// </summary>
+		protected bool WriteExcel(List<List<string>> lRows)
+		{
+			Excel.Application xlApp = new Excel.Application();
+			Excel.Workbook xlBook = null;
+			try
+			{
+				xlApp.DisplayAlerts = false;
+				xlBook = xlApp.Workbooks.Add();
+				Excel.Worksheet xlSheet = (Excel.Worksheet)xlBook.ActiveSheet;
+				for (int j = 0; j < m_lHeaders.Count; ++j)
+				{
+					((Excel.Range)xlSheet.Cells[1, j + 1]).Value2 = m_lHeaders[j];
+				}
+				for (int i = 0; i < lRows.Count; ++i)
+				{
+					for (int j = 0; j < lRows[i].Count; ++j)
+					{
+						((Excel.Range)xlSheet.Cells[i + 2, j + 1]).Value2 = lRows[i][j];
+					}
+				}
+				xlBook.SaveAs(m_strFile);
+				return true;
+			}
+			catch (Exception ex)
+			{
+				m_strErr = ex.Message;
+				return false;
+			}
+			finally
+			{
+				if (xlBook != null) xlBook.Close(false);
+				xlApp.Quit();
+				ReleaseObject(xlApp);
+			}
+		}
 		protected bool ParseExcel(Excel.Worksheet xlSheet)
 		{
 			m_lLines.Clear();

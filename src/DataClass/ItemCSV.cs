@@ -109,7 +109,6 @@ namespace ElroTia.DataClass
             {
                 return null;
             }
-            List<ItemGridData> lItems = new List<ItemGridData>();
             FileStream fs = new FileStream(m_strFile, FileMode.Open);
             StreamReader sr = new StreamReader(fs, m_Encoding);
             // 读取每一行
@@ -159,39 +158,61 @@ namespace ElroTia.DataClass
             }
             else
             {
-                // Rows are checked in file order and the first bad row aborts the whole import, so
-                // no partial list is ever returned.
-                for (int i = 0; i < m_lLines.Count; i++)
-                {
-                    // 原则：只要碰到一次用户错误，之后的行不会再做输出提示
-                    if (!DetectColumns(m_lLines[i].Count))
-                    {
-                        m_strErr = Resources.MsgErrCSVItemCol;
-                        sr.Close();
-                        fs.Close();
-                        return null;
-                    }
-                    // i + 1 is the data row number; i + 2 adds the header line, e.g. the first
-                    // data row (i = 0) is reported as file line 2.
-                    ItemGridData item = GenGridData(m_lLines[i], i + 1);
-                    if (!DetectValid(item, i + 2))
-                    {
-                        sr.Close();
-                        fs.Close();
-                        return null;
-                    }
-                    // The name is recorded only after the row passes, so a duplicate is reported
-                    // on its second occurrence, not its first.
-                    m_lNames.Add(item.ItmName);
-                    lItems.Add(item);
-                }
                 sr.Close();
                 fs.Close();
-                return lItems;
+                return GenGridList();
             }
             sr.Close();
             fs.Close();
             return null;
+        }
+        /// <summary>
+        /// 导入Excel文件数据（首个工作表）
+        /// </summary>
+        /// <returns>failure 返回null</returns>
+        public virtual List<ItemGridData> ImportExcel()
+        {
+            if (IsFileInUse(FileMode.Open))
+            {
+                return null;
+            }
+            m_lNames.Clear();
+            if (!ReadExcel())
+            {
+                return null;
+            }
+            return GenGridList();
+        }
+        /// <summary>
+        /// 由读入的各行生成数据项
+        /// </summary>
+        /// <returns>failure 返回null</returns>
+        protected List<ItemGridData> GenGridList()
+        {
+            List<ItemGridData> lItems = new List<ItemGridData>();
+            // Rows are checked in file order and the first bad row aborts the whole import, so
+            // no partial list is ever returned.
+            for (int i = 0; i < m_lLines.Count; i++)
+            {
+                // 原则：只要碰到一次用户错误，之后的行不会再做输出提示
+                if (!DetectColumns(m_lLines[i].Count))
+                {
+                    m_strErr = Resources.MsgErrCSVItemCol;
+                    return null;
+                }
+                // i + 1 is the data row number; i + 2 adds the header line, e.g. the first
+                // data row (i = 0) is reported as file line 2.
+                ItemGridData item = GenGridData(m_lLines[i], i + 1);
+                if (!DetectValid(item, i + 2))
+                {
+                    return null;
+                }
+                // The name is recorded only after the row passes, so a duplicate is reported
+                // on its second occurrence, not its first.
+                m_lNames.Add(item.ItmName);
+                lItems.Add(item);
+            }
+            return lItems;
         }
         /// <summary>
         /// 将List[ItemGridData]导出为csv文件
@@ -216,15 +237,10 @@ namespace ElroTia.DataClass
             // 移除最后一个逗号
             strCsvLine = strCsvLine.Remove(strCsvLine.Length - 1);
             sw.WriteLine(strCsvLine);
-            int seq = 1;
             // 写入列表详细信息
-            foreach (ItemGridData item in lItems)
+            foreach (List<string> lStr in ListRows(lItems))
             {
                 strCsvLine = String.Empty;
-                List<string> lStr = item.ToStrArr();
-                // Column 0 is a running sequence number starting at 1; GenGridData on import
-                // discards it and uses the row position instead.
-                lStr.Insert(0, (seq++).ToString());
                 for (int i = 0; i < lStr.Count; i++)
                 {
                     // 对非逻辑值加入双引号（避免，excel使用逗号分割列）
@@ -238,6 +254,35 @@ namespace ElroTia.DataClass
             sw.Close();
             fs.Close();
             return true;
+        }
+        /// <summary>
+        /// 将List[ItemGridData]导出为Excel文件（.xls或.xlsx）
+        /// </summary>
+        /// <param name="lItems">数据项列表</param>
+        public virtual bool ExportExcel(List<ItemGridData> lItems)
+        {
+            if (IsFileInUse(FileMode.Create))
+            {
+                return false;
+            }
+            return WriteExcel(ListRows(lItems));
+        }
+        /// <summary>
+        /// 导出的各行：序号列在前
+        /// </summary>
+        protected List<List<string>> ListRows(List<ItemGridData> lItems)
+        {
+            List<List<string>> lRows = new List<List<string>>();
+            int seq = 1;
+            foreach (ItemGridData item in lItems)
+            {
+                List<string> lStr = item.ToStrArr();
+                // Column 0 is a running sequence number starting at 1; GenGridData on import
+                // discards it and uses the row position instead.
+                lStr.Insert(0, (seq++).ToString());
+                lRows.Add(lStr);
+            }
+            return lRows;
         }
         /// <summary>
         /// 检测数据项格式合法性

@@ -264,7 +264,7 @@ namespace ElroTia.DataClass
             m_strName = "";
             m_strAlias = "";
             m_byType = 1; // 布尔类型，便于对时的保底原子值
-            m_uiFreq = ElroTia.Config.SESettings.Default.ItemFreq;
+            m_uiFreq = global::ElroTia.Config.SESettings.Default.ItemFreq;
             m_byCon = 0x01; // 默认允许上报
             m_bReport = true;
             m_bRW = false;

@@ -64,13 +64,10 @@ namespace ElroTia.DataClass
             // 移除最后一个逗号
             strCsvLine = strCsvLine.Remove(strCsvLine.Length - 1);
             sw.WriteLine(strCsvLine);
-            int seq = 1;
             // 写入列表详细信息
-            foreach (RuleGridData rule in lRules)
+            foreach (List<string> lStr in ListRows(lRules))
             {
                 strCsvLine = String.Empty;
-                List<string> lStr = rule.ToStrArr();
-                lStr.Insert(0, (seq++).ToString());
                 for (int i = 0; i < lStr.Count; i++)
                 {
                     // 对非逻辑值加入双引号（避免，excel使用逗号分割列）
@@ -86,6 +83,33 @@ namespace ElroTia.DataClass
             return true;
         }
         /// <summary>
+        /// 将List[RuleGridData]导出为Excel文件（.xls或.xlsx）
+        /// </summary>
+        /// <param name="lRules">规则列表</param>
+        public bool ExportExcel(List<RuleGridData> lRules)
+        {
+            if (IsFileInUse(FileMode.Create))
+            {
+                return false;
+            }
+            return WriteExcel(ListRows(lRules));
+        }
+        /// <summary>
+        /// 导出的各行：序号列在前
+        /// </summary>
+        private List<List<string>> ListRows(List<RuleGridData> lRules)
+        {
+            List<List<string>> lRows = new List<List<string>>();
+            int seq = 1;
+            foreach (RuleGridData rule in lRules)
+            {
+                List<string> lStr = rule.ToStrArr();
+                lStr.Insert(0, (seq++).ToString());
+                lRows.Add(lStr);
+            }
+            return lRows;
+        }
+        /// <summary>
         /// 导入csv文件数据
         /// </summary>
         /// <param name="lNames">数据项名称</param>
@@ -96,7 +120,6 @@ namespace ElroTia.DataClass
             {
                 return null;
             }
-            List<RuleGridData> lRules = new List<RuleGridData>();
             FileStream fs = new FileStream(m_strFile, FileMode.Open);
             StreamReader sr = new StreamReader(fs, m_Encoding);
             // 读取每一行
@@ -140,35 +163,58 @@ namespace ElroTia.DataClass
             }
             else
             {
-                for (int i = 0; i < m_lLines.Count; i++)
-                {
-                    // Every row must have exactly as many columns as the header, so GenGridData
-                    // can index all of them without bounds checks.
-                    if (m_lHeaders.Count != m_lLines[i].Count)
-                    {
-                        m_strErr = Resources.MsgErrCsvFileFormat;
-                        sr.Close();
-                        fs.Close();
-                        return null;
-                    }
-                    RuleGridData rule = GenGridData(m_lLines[i], i+1);
-                    // lNames holds the names of existing data items; a rule referring to any other
-                    // name is rejected.
-                    if (!DetectValid(rule, i+2, lNames))
-                    {
-                        sr.Close();
-                        fs.Close();
-                        return null;
-                    }
-                    lRules.Add(rule);
-                }
                 sr.Close();
                 fs.Close();
-                return lRules;
+                return GenRuleList(lNames);
             }
             sr.Close();
             fs.Close();
             return null;
+        }
+        /// <summary>
+        /// 导入Excel文件数据（首个工作表）
+        /// </summary>
+        /// <param name="lNames">数据项名称</param>
+        /// <returns>failure 返回null</returns>
+        public List<RuleGridData> ImportExcel(List<string> lNames)
+        {
+            if (IsFileInUse(FileMode.Open))
+            {
+                return null;
+            }
+            if (!ReadExcel())
+            {
+                return null;
+            }
+            return GenRuleList(lNames);
+        }
+        /// <summary>
+        /// 由读入的各行生成规则
+        /// </summary>
+        /// <param name="lNames">数据项名称</param>
+        /// <returns>failure 返回null</returns>
+        private List<RuleGridData> GenRuleList(List<string> lNames)
+        {
+            List<RuleGridData> lRules = new List<RuleGridData>();
+            for (int i = 0; i < m_lLines.Count; i++)
+            {
+                // Every row must have exactly as many columns as the header, so GenGridData
+                // can index all of them without bounds checks.
+                if (m_lHeaders.Count != m_lLines[i].Count)
+                {
+                    m_strErr = Resources.MsgErrCsvFileFormat;
+                    return null;
+                }
+                RuleGridData rule = GenGridData(m_lLines[i], i+1);
+                // lNames holds the names of existing data items; a rule referring to any other
+                // name is rejected.
+                if (!DetectValid(rule, i+2, lNames))
+                {
+                    return null;
+                }
+                lRules.Add(rule);
+            }
+            return lRules;
         }
         /// <summary>
         /// 根据字符串数组生成表数据项

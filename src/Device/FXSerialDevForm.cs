@@ -102,7 +102,7 @@ namespace ElroTia.Device
             {
                 if (m_lIDs.Contains(uiID))
                 {
-                    devIDChkLabel.Text = "*" + ElroTia.Properties.Resources.ErrTipDevIDRepeat;
+                    devIDChkLabel.Text = "*" + global::ElroTia.Properties.Resources.ErrTipDevIDRepeat;
                     devIDChkLabel.Visible = true;
                     return false;
                 }

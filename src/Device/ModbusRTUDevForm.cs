@@ -66,7 +66,7 @@ namespace ElroTia.Device
                 if (on_ID != m_uiDevUID && m_lIDs.Contains(on_ID))
                 {
                     devIDChkLabel.Text = "*"
-                        + ElroTia.Properties.Resources.ErrTipDevIDRepeat;
+                        + global::ElroTia.Properties.Resources.ErrTipDevIDRepeat;
                     // The label is shown again here because the format check above hid it.
                     devIDChkLabel.Visible = true;
                     return false;

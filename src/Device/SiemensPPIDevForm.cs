@@ -68,7 +68,7 @@ namespace ElroTia.Device
                 if (on_ID != m_uiDevUID && m_lIDs.Contains(on_ID))
                 {
                     devIDChkLabel.Text = "*"
-                        + ElroTia.Properties.Resources.ErrTipDevIDRepeat;
+                        + global::ElroTia.Properties.Resources.ErrTipDevIDRepeat;
                     devIDChkLabel.Visible = true;
                     return false;
                 }

@@ -193,7 +193,7 @@ namespace ElroTia.Forms
             // 
             // testGridDataBindingSource
             // 
-            this.testGridDataBindingSource.DataSource = typeof(ElroTia.DataClass.TestGridData);
+            this.testGridDataBindingSource.DataSource = typeof(global::ElroTia.DataClass.TestGridData);
             // 
             // TestForm
             // 

@@ -1,8 +1,8 @@
 namespace ElroTia.Item
 {
-    using ElroTia;
-    using ElroTia.DataClass;
-    using ElroTia.Properties;
+    using global::ElroTia;
+    using global::ElroTia.DataClass;
+    using global::ElroTia.Properties;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -467,11 +467,13 @@ namespace ElroTia.Item
             // 
             resources.ApplyResources(this.itmNameTextBox, "itmNameTextBox");
             this.itmNameTextBox.Name = "itmNameTextBox";
+            this.itmNameTextBox.Validated += new System.EventHandler(this.itmNameTextBox_Validated);
             // 
             // itmAliasTextBox
             // 
             resources.ApplyResources(this.itmAliasTextBox, "itmAliasTextBox");
             this.itmAliasTextBox.Name = "itmAliasTextBox";
+            this.itmAliasTextBox.Validated += new System.EventHandler(this.itmAliasTextBox_Validated);
             // 
             // itmAddrLabel
             // 
@@ -487,6 +489,7 @@ namespace ElroTia.Item
             // 
             resources.ApplyResources(this.itmAddrTextBox, "itmAddrTextBox");
             this.itmAddrTextBox.Name = "itmAddrTextBox";
+            this.itmAddrTextBox.Validated += new System.EventHandler(this.itmAddrTextBox_Validated);
             // 
             // itmTypeComboBox
             // 
@@ -504,6 +507,7 @@ namespace ElroTia.Item
             // 
             resources.ApplyResources(this.itmFreqTextBox, "itmFreqTextBox");
             this.itmFreqTextBox.Name = "itmFreqTextBox";
+            this.itmFreqTextBox.Validated += new System.EventHandler(this.itmFreqTextBox_Validated);
             // 
             // RWCheckBox
             // 

@@ -66,14 +66,14 @@ namespace ElroTia.Item
             itmOPComboBox.Text = cGItem.Mathop;
 
             //根据运算方式确定运算值A或者系数B是否能够编辑
-            if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[(byte)ItemGridData.EXTRA.LINEAR]))
+            if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 extraATextBox.Enabled = true;
                 extraBTextBox.Enabled = true;
                 extraATextBox.Text = cGItem.MathValA;
                 extraBTextBox.Text = cGItem.MathValB;
             }
-            else if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[(byte)ItemGridData.EXTRA.NON]))
+            else if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_NONE]))
             {
                 extraATextBox.Enabled = false;
                 extraBTextBox.Enabled = false;
@@ -184,7 +184,7 @@ namespace ElroTia.Item
             if (error)
             {
                 slaveIDChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType];
-                if (errType == (int)ConfFormGuide.CONFERR.ERR_RANGE || errType == (int)ConfFormGuide.CONFERR.ERR_FORMAT)
+                if (errType == (int)ConfFormGuide.bINPUTERROR.OUTOFRANGE || errType == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT)
                 {
                     // For both range and format errors, the allowed span is appended, for example
                     // "(0~255)".
@@ -212,13 +212,13 @@ namespace ElroTia.Item
             if (error)
             {
                 itmAddrChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType];
-                if (errType == (int)ConfFormGuide.CONFERR.ERR_RANGE)
+                if (errType == (int)ConfFormGuide.bINPUTERROR.OUTOFRANGE)
                 {
                     itmAddrChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType] + "(" + minVal.ToString() + "~" + maxVal.ToString() + ")";
                 }
                 // A format error here gets a hint that integer or hex is allowed instead of a
                 // numeric span.
-                if (errType == (int)ConfFormGuide.CONFERR.ERR_FORMAT)
+                if (errType == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT)
                 {
                     itmAddrChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType] + Resources.ErrTipIntOrHex;
                 }
@@ -245,7 +245,7 @@ namespace ElroTia.Item
             if (error)
             {
                 itmFreqChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType];
-                if (errType == (int)ConfFormGuide.CONFERR.ERR_RANGE || errType == (int)ConfFormGuide.CONFERR.ERR_FORMAT)
+                if (errType == (int)ConfFormGuide.bINPUTERROR.OUTOFRANGE || errType == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT)
                 {
                     itmFreqChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType] + "(" + minVal.ToString() + "~" + maxVal.ToString() + ")";
                 }
@@ -264,8 +264,8 @@ namespace ElroTia.Item
             string str = extraATextBox.Text;
             str = str.Trim();
 
-            if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ItemGridData.EXTRA.REVERT]) ||
-                itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ItemGridData.EXTRA.LINEAR]))
+            if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_RATE]) ||
+                itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 // A is a signed decimal number with at most 19 characters. "-1.5" and "0.25" pass,
                 // while "01", ".5" and "+2" fail the format check.
@@ -274,14 +274,14 @@ namespace ElroTia.Item
                 if (error)
                 {
                     extraAChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType];
-                    if (errType == (int)ConfFormGuide.CONFERR.ERR_FORMAT)
+                    if (errType == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT)
                     {
                         extraAChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType] + Resources.ErrTipIntOrF;
                     }
                     return false;
                 }
             }
-            else if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ItemGridData.EXTRA.SETHEX]))
+            else if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_MASK]))
             {
                 //输出值-0x开头16进制文本
                 int errType = ConfFormGuide.DetectTextFormat(str, @"0[xX][0-9a-fA-F]+$", 10, out error);
@@ -290,7 +290,7 @@ namespace ElroTia.Item
                 if (error)
                 {
                     extraAChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType];
-                    if (errType == (int)ConfFormGuide.CONFERR.ERR_FORMAT)
+                    if (errType == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT)
                     {
                         extraAChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType] + Resources.ErrTipHex;
                     }
@@ -312,7 +312,7 @@ namespace ElroTia.Item
             str = str.Trim();
 
             //线性变换由运算值A和系数B决定
-            if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ItemGridData.EXTRA.LINEAR]))
+            if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 // B follows the same signed-decimal rule and 19-character limit as A, but only
                 // under LINEAR.
@@ -321,7 +321,7 @@ namespace ElroTia.Item
                 if (error)
                 {
                     extraBChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType];
-                    if (errType == (int)ConfFormGuide.CONFERR.ERR_FORMAT)
+                    if (errType == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT)
                     {
                         extraBChkLabel.Text = "*" + ConfFormGuide.s_dicError[errType] + Resources.ErrTipIntOrF;
                     }
@@ -369,7 +369,7 @@ namespace ElroTia.Item
                 m_cGItem.FCode = FuncCodeComboBox.Text;
                 m_cGItem.Mathop = itmOPComboBox.Text;
                 //根据运算方式确定运算值A和系数B的保存内容
-                if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ItemGridData.EXTRA.LINEAR]))
+                if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
                 {
                     // Only the values the chosen operation uses are stored. Text left in a
                     // disabled box is not saved: LINEAR keeps A and B, NON clears both, and any
@@ -377,7 +377,7 @@ namespace ElroTia.Item
                     m_cGItem.MathValA = extraATextBox.Text.Trim();
                     m_cGItem.MathValB = extraBTextBox.Text.Trim();
                 }
-                else if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ItemGridData.EXTRA.NON]))
+                else if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_NONE]))
                 {
                     m_cGItem.MathValA = "";
                     m_cGItem.MathValB = "";
@@ -464,7 +464,7 @@ namespace ElroTia.Item
         private void itmOPComboBox_SelectionChangeCommitted(object sender, EventArgs e)
         {
             //根据运算方式确定运算值A或者系数B是否能够编辑
-            if (((ComboBox)sender).Text.Equals(ItemGridData.s_dicExtra[(byte)ItemGridData.EXTRA.LINEAR]))
+            if (((ComboBox)sender).Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 extraBTextBox.Enabled = true;
                 extraATextBox.Enabled = true;
@@ -473,7 +473,7 @@ namespace ElroTia.Item
                 extraAChkLabel.Visible = false;
                 extraBChkLabel.Visible = false;
             }
-            else if (((ComboBox)sender).Text.Equals(ItemGridData.s_dicExtra[(byte)ItemGridData.EXTRA.NON]))
+            else if (((ComboBox)sender).Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_NONE]))
             {
                 extraATextBox.Enabled = false;
                 extraBTextBox.Enabled = false;
