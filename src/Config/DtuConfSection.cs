@@ -756,12 +756,12 @@ namespace ElroTia.Config
     public abstract class DialogSection : ConfigurationSection
     {
         /// <summary>
-        /// An optional drive prefix such as "C:\" may be followed by any characters other than / :
-        /// * ? " &lt; &gt; | and the comma. "D:\cfg\dtu" passes and "D:/cfg" fails. The default "."
-        /// means a relative directory.
+        /// An optional drive prefix such as "C:\" may be followed by any characters other than :
+        /// * ? " &lt; &gt; | and the comma, so either separator passes: "D:\cfg\dtu", "/home/cfg".
+        /// The default "." means a relative directory.
         /// </summary>
         [ConfigurationProperty("InitDir", IsRequired = true, DefaultValue = ".")]
-        [RegexStringValidator("^([a-zA-Z]:\\\\)?[^\\/\\:\\*\\?\\\"\\<\\>\\|\\,]*$")]
+        [RegexStringValidator("^([a-zA-Z]:\\\\)?[^\\:\\*\\?\\\"\\<\\>\\|\\,]*$")]
         public String InitDir
         {
             get { return (String)this["InitDir"]; }

@@ -1424,8 +1424,9 @@ namespace ElroTia.Config
         public void Save()
         {
             // The only point where changes made through the setters are written to disk. The file
-            // is saved in place, next to the executable.
-            config.Save();
+            // is saved in place, next to the executable, whole: a section that was read but not
+            // changed is written too, so none is lost.
+            config.Save(ConfigurationSaveMode.Full);
         }
     }
 }

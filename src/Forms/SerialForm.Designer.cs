@@ -82,7 +82,6 @@ namespace ElroTia.Forms {
             // serialPortComboBox
             // 
             resources.ApplyResources(this.serialPortComboBox, "serialPortComboBox");
-            this.serialPortComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.serialPortComboBox.FormattingEnabled = true;
             this.serialPortComboBox.Name = "serialPortComboBox";
             // 

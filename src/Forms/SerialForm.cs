@@ -78,8 +78,8 @@ namespace ElroTia.Forms {
         /// <summary>保存设置</summary>
         /// <returns>是否成功</returns>
         private bool AssignSerial() {
-            // The port list is a drop-down list, so empty text means no port was available or none
-            // was chosen.
+            // The port list also takes a typed name, so empty text means no port was chosen or
+            // typed.
             if (serialPortComboBox.Text.Length == 0) {
                 MyMsgBox.Show(Resources.MsgErrSerialPortGet, "", MyMsgBox.MyButtons.OK, MyMsgBox.MyIcon.Error);
                 return false;
