@@ -6,8 +6,7 @@
 #   start.sh [EXE]                 EXE defaults to src/bin/Debug/net48/ElroTia.exe of the repo
 #   start.sh --gateway-only LINK   socat and stand-in only; prints LINK (the program-side
 #                                  port) once ready and runs until killed
-# Environment: GW_PORT (program-side port; default /dev/ttyUSB-gw as root, else
-# /tmp/ttyUSB-gw), GW_REGISTERS (seed file; default registers.txt here), GW_LOG (stand-in log).
+# Environment: GW_PORT (program-side port; default COM1 beside the exe), GW_REGISTERS (seed file; default registers.txt here), GW_LOG (stand-in log).
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(cd "$here/../.." && pwd)
@@ -25,6 +24,7 @@ cleanup() {
 trap cleanup EXIT
 trap 'exit 143' TERM
 trap 'exit 130' INT
+trap 'exit 129' HUP
 
 start_gateway() {   # $1: program-side port path
     local port=$1 log=${GW_LOG:-$tmp/gateway.log} i
@@ -47,9 +47,11 @@ if [[ ${1:-} == --gateway-only ]]; then
     exit 0
 fi
 
-if [[ $(id -u) == 0 && -w /dev ]]; then port=${GW_PORT:-/dev/ttyUSB-gw}; else port=${GW_PORT:-/tmp/ttyUSB-gw}; fi
 exe=$(realpath "${1:-$root/src/bin/Debug/net48/ElroTia.exe}")
 [[ -f $exe ]] || { echo "start.sh: no program at $exe (build it first)" >&2; exit 1; }
+# The program's port settings take COM names only; Mono opens a relative port name from the
+# working directory, so the link COM1 beside the exe is the port of a first start.
+port=${GW_PORT:-$(dirname "$exe")/COM1}
 gcc -shared -fPIC -o "$tmp/ptyshim.so" "$here/ptyshim.c" -ldl
 start_gateway "$port"
 echo "gateway stand-in on $port"
