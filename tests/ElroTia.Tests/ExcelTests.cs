@@ -22,6 +22,7 @@ namespace ElroTia.Tests
                 ModbusRTUItemGrid cItem = (ModbusRTUItemGrid)ItemGridData.CreateGridData("MODBUS-RTU", i);
                 cItem.ItmName = "item" + i;
                 cItem.ItmAlias = i == 2 ? "" : "alias " + i;
+                cItem.SlaveID = "1";
                 cItem.ItmAddr = (100 + i).ToString();
                 cItem.ItmType = ItemGridData.s_dicType[(byte)i];
                 cItem.Report = i != 2;
@@ -41,16 +42,18 @@ namespace ElroTia.Tests
             string strItems = TempFile(".xlsx"), strRules = TempFile(".xlsx");
             List<ItemGridData> lItems = ModbusItems();
             Assert.True(ItemCSV.CreateCSVStram("MODBUS-RTU", strItems).ExportExcel(lItems));
-            List<ItemGridData> lBack = ItemCSV.CreateCSVStram("MODBUS-RTU", strItems).ImportExcel();
-            Assert.NotNull(lBack);
+            ItemCSV cItemCSV = ItemCSV.CreateCSVStram("MODBUS-RTU", strItems);
+            List<ItemGridData> lBack = cItemCSV.ImportExcel();
+            Assert.True(lBack != null, cItemCSV.ErrMsg);
             Assert.Equal(lItems.Select(x => string.Join("|", x.ToStrArr())), lBack.Select(x => string.Join("|", x.ToStrArr())));
 
             RuleGridData cRule = new RuleGridData(1) { RuleName = "high", ItemRef = "item1", CoeL1 = "1.5", CoeL2 = "", RuleNote = "note, with comma" };
             RuleGridData cRule2 = new RuleGridData(2) { RuleName = "band", ItemRef = "item3", RuleType = RuleGridData.s_dicRule[7], CoeL1 = "-2", CoeL2 = "8", RuleNote = "" };
             List<string> lExpect = new List<string> { string.Join("|", cRule.ToStrArr()), string.Join("|", cRule2.ToStrArr()) };
             Assert.True(new RuleCSV(strRules, s_lRuleHeads).ExportExcel(new List<RuleGridData> { cRule, cRule2 }));
-            List<RuleGridData> lRules = new RuleCSV(strRules, s_lRuleHeads).ImportExcel(new List<string> { "item1", "item3" });
-            Assert.NotNull(lRules);
+            RuleCSV cRuleCSV = new RuleCSV(strRules, s_lRuleHeads);
+            List<RuleGridData> lRules = cRuleCSV.ImportExcel(new List<string> { "item1", "item3" });
+            Assert.True(lRules != null, cRuleCSV.ErrMsg);
             Assert.Equal(lExpect, lRules.Select(x => string.Join("|", x.ToStrArr())));
             File.Delete(strItems);
             File.Delete(strRules);
