@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ElroTia.Comm;
+using ElroTia.DataClass;
+using ElroTia.Forms;
+using ElroTia.Item;
+using Xunit;
+
+namespace ElroTia.Tests
+{
+    /// <summary>
+    /// Dialogs driven as a user would: fields filled, then the button's handler run.
+    /// </summary>
+    public class FormTests
+    {
+        internal static T Field<T>(object cObj, string strName)
+        {
+            return (T)cObj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cObj);
+        }
+
+        internal static void Click(object cObj, string strHandler)
+        {
+            cObj.GetType().GetMethod(strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cObj, new object[] { cObj, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void SiemensItemFormRefusesABadAddressThenTakesAGoodOne()
+        {
+            SiemensPPIItemGrid cItem = (SiemensPPIItemGrid)ItemGridData.CreateGridData("SIEMENS-PPI", 1);
+            ItemBaseForm cForm = ItemBaseForm.CreateItemForm(cItem, new List<string> { "other" });
+            Field<TextBox>(cForm, "itmNameTextBox").Text = "level";
+            Field<TextBox>(cForm, "itmFreqTextBox").Text = "60000";
+            Field<TextBox>(cForm, "itmAddrTextBox").Text = "D100";
+            Click(cForm, "OKButton_Click");
+            Assert.NotEqual(DialogResult.OK, cForm.DialogResult);
+            Assert.Equal("", cItem.ItmAddr);
+
+            Field<TextBox>(cForm, "itmAddrTextBox").Text = "VW100";
+            Click(cForm, "OKButton_Click");
+            Assert.Equal(DialogResult.OK, cForm.DialogResult);
+            Assert.Equal("VW100", cItem.ItmAddr);
+            Assert.Equal("level", cItem.ItmName);
+        }
+    }
+
+    [Collection("gateway")]
+    public class RegistersFormTests
+    {
+        [Fact]
+        public void ReadFillsEveryRowOrLeavesTheReadError()
+        {
+            RegistersForm cForm = new RegistersForm();
+            BindingList<RegGridData> blRegs = FormTests.Field<BindingList<RegGridData>>(cForm, "m_blRegs");
+            cForm.ReadRegs();
+            Assert.All(blRegs, x => Assert.False(string.IsNullOrEmpty(x.RegStatus), x.RegType));
+            Assert.Equal("3", blRegs.Single(x => x.RegAddr == 67).RegStatus);
+            Assert.StartsWith("ver", blRegs.Single(x => x.RegAddr == 48).RegStatus);
+
+            RegisterStatus cReg = FormTests.Field<RegisterStatus>(cForm, "m_cReg");
+            cReg.SlaveID = 2;
+            cForm.ReadRegs();
+            Assert.All(blRegs, x => Assert.Equal(cReg.ErrMsg, x.RegStatus));
+            cForm.Dispose();
+        }
+    }
+}
