@@ -129,10 +129,10 @@ namespace ElroTia.DataClass
                     break;
                 }
                 // A quoted field may span several physical lines, so pieces are joined until the
-                // quote count of the last piece is even.
+                // quote count of the joined text is even.
                 strLine += str;
                 // 引号个数——偶数，封存本行
-                if (!IsOddQuotas(str))
+                if (!IsOddQuotas(strLine))
                 {
                     // A false return stops reading, yet strLine still holds the unsealed text, so
                     // the check below reports a format error.

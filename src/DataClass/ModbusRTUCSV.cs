@@ -70,7 +70,7 @@ namespace ElroTia.DataClass
             ((ModbusRTUItemGrid)cGrid).ItmName = ls[i++].TrimEnd();
             ((ModbusRTUItemGrid)cGrid).ItmAlias = ls[i++].TrimEnd();
             ((ModbusRTUItemGrid)cGrid).SlaveID = ls[i++];
-            ((ModbusRTUItemGrid)cGrid).ItmAddr = ls[i++];
+            ((ModbusRTUItemGrid)cGrid).ItmAddr = ls[i++].Trim();
             ((ModbusRTUItemGrid)cGrid).ItmType = ls[i++].Trim();
             ((ModbusRTUItemGrid)cGrid).FCode = ls[i++].Trim();
             Byte byExtra;

@@ -140,7 +140,7 @@ namespace ElroTia.DataClass
                 // line breaks.
                 strLine += str;
                 // 引号个数——偶数，封存本行
-                if (!IsOddQuotas(str))
+                if (!IsOddQuotas(strLine))
                 {
                     if(!AddNewCsvData(strLine))
                     {

@@ -31,7 +31,7 @@ namespace ElroTia.Tests
             ChannelNode cChn = ChannelNode.CreateChannel(strType, cConf.Index);
             cChn.Name = "通道 " + strType;
             cChn.Serial.Serial = bySerial;
-            cChn.Serial.Baud = 19200;
+            cChn.Serial.Baud = 115200;
             cChn.Serial.Parity = (byte)'O';
             cChn.Serial.DataBits = (byte)'7';
             cChn.Serial.Stop = (byte)'2';
@@ -278,6 +278,8 @@ namespace ElroTia.Tests
         {
             DataConfig cConf = new DataConfig(true);
             ChannelNode cChn = AddChannel(cConf, "Mhaq-TX", 1);
+            // The device record holds no station address (MhaqTXDevice.Addr), so it is not
+            // compared.
             DeviceNode cDev = AddDevice(cChn, 6);
             MhaqTXItem cItm1 = AddItem<MhaqTXItem>(cDev, "流量", "F", 5, 62000, true, true);
             cItm1.Addr = "R0102";
@@ -298,6 +300,12 @@ namespace ElroTia.Tests
                 Assert.Equal(cItm.RW, cItmBack.RW);
             }
         }
+
+        /// <summary>
+        /// Offset of the channel's protocol byte: the 10 header bytes, the channel ID, then its
+        /// name "通道 MODBUS-RTU" as 17 UTF-8 bytes and a zero.
+        /// </summary>
+        private const int C_PROT = 10 + 1 + 18;
 
         private static byte[] SavedModbus()
         {
@@ -326,6 +334,7 @@ namespace ElroTia.Tests
         public void BadCrcIsRefused()
         {
             byte[] buf = SavedModbus();
+            // A byte of the channel name, which the CRC covers.
             buf[12]++;
             Assert.Null(Open(buf));
         }
@@ -333,10 +342,9 @@ namespace ElroTia.Tests
         [Fact]
         public void UnknownChannelTypeIsRefused()
         {
-            // Header of 10 bytes, then the channel ID and its name "通道 MODBUS-RTU" (18 UTF-8
-            // bytes and a zero), then the protocol byte.
             byte[] buf = SavedModbus();
-            Patch(buf, 10 + 1 + 19, 3);
+            Assert.Equal(0, buf[C_PROT]);
+            Patch(buf, C_PROT, 3);
             Assert.Null(Open(buf));
         }
 
@@ -345,7 +353,8 @@ namespace ElroTia.Tests
         {
             // The protocol byte, 2 driver bytes, the port and 4 baud bytes come before parity.
             byte[] buf = SavedModbus();
-            Patch(buf, 10 + 1 + 19 + 8, (byte)'X');
+            Assert.Equal((byte)'O', buf[C_PROT + 8]);
+            Patch(buf, C_PROT + 8, (byte)'X');
             Assert.Null(Open(buf));
         }
     }
