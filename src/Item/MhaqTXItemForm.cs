@@ -157,11 +157,12 @@ namespace ElroTia.Item
         /// <returns></returns>
         bool CheckAddr()
         {
-            // Unlike the other checks this one never shows itmAddrChkLabel, so an empty address
-            // blocks saving with no message beside the field.
             string strAddr = this.itmAddrTextBox.Text;
             strAddr = strAddr.Trim();
-            return !string.IsNullOrEmpty(strAddr);
+            bool bOccur = string.IsNullOrEmpty(strAddr);
+            this.itmAddrChkLabel.Visible = bOccur;
+            this.itmAddrChkLabel.Text = "*" + ConfFormGuide.s_dicError[(int)ConfFormGuide.bINPUTERROR.EMPTY];
+            return !bOccur;
         }
         /// <summary>
         /// 检查频率输入是否合法
