@@ -98,6 +98,16 @@ namespace ElroTia.Channel {
       }
 
       /// <summary>
+      /// Under Mono, ShowDialog disables every other open form, the embedded panel too.
+      /// </summary>
+      protected override void OnShown(EventArgs e) {
+         base.OnShown(e);
+         if (m_ChnForm != null) {
+            m_ChnForm.Enabled = true;
+         }
+      }
+
+      /// <summary>
       /// For a new channel this is null until OK succeeds. When editing it is the passed channel,
       /// or whatever AssignChannel replaced it with.
       /// </summary>

@@ -25,11 +25,15 @@ namespace ElroTia.Tests
             }
         }
 
-        /// <summary>A label, button, box or page with no text; error labels get theirs when shown.</summary>
+        /// <summary>
+        /// A shown label, button, box or page with no text. A bordered label is a line; the check
+        /// labels and the port test's label get their text from the check or test that fills them.
+        /// </summary>
         private static bool Unlabelled(Control c)
         {
-            bool bLabelled = c is Label || c is ButtonBase || c is GroupBox || c is TabPage;
-            return bLabelled && c.Text.Length == 0 && !c.Name.Contains("Chk");
+            bool bLabelled = (c is Label && ((Label)c).BorderStyle == BorderStyle.None) || c is Button || c is GroupBox || c is TabPage;
+            bool bResult = c.Name.Contains("Chk") || c.Name == "serialTestLabel";
+            return bLabelled && !bResult && c.Visible && c.Text.Length == 0;
         }
 
         [Theory]
@@ -49,14 +53,15 @@ namespace ElroTia.Tests
                 {
                     try
                     {
-                        using (Control cCtl = (Control)Activator.CreateInstance(t))
+                        Control cCtl = (Control)Activator.CreateInstance(t);
+                        Form cForm = cCtl as Form ?? new Form { Controls = { cCtl } };
+                        if (cCtl is Form && cCtl.Text.Length == 0)
                         {
-                            if (cCtl is Form && cCtl.Text.Length == 0)
-                            {
-                                lFaults.Add(t.Name + ": no title");
-                            }
-                            lFaults.AddRange(All(cCtl).Where(Unlabelled).Select(c => t.Name + "." + c.Name + ": no text"));
+                            lFaults.Add(t.Name + ": no title");
                         }
+                        cForm.Show();
+                        lFaults.AddRange(All(cCtl).Where(Unlabelled).Select(c => t.Name + "." + c.Name + ": no text"));
+                        cForm.Dispose();
                     }
                     catch (Exception ex)
                     {

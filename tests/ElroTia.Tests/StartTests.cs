@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -46,16 +49,19 @@ namespace ElroTia.Tests
             for (int i = 0; i < 300 && strSeen == null && cErr == null; i++)
             {
                 Thread.Sleep(100);
-                if (Application.OpenForms.Count > 0)
+                Form cMain = Application.OpenForms.OfType<global::ElroTia.ElroTia>().FirstOrDefault();
+                if (cMain != null && cMain.IsHandleCreated)
                 {
-                    Form cMain = Application.OpenForms[0];
-                    cMain.Invoke(new Action(() => { strSeen = Thread.CurrentThread.CurrentUICulture.Name; cMain.Close(); }));
+                    strSeen = cMain.MainMenuStrip.Items[0].Text;
+                    cMain.Invoke(new Action(cMain.Close));
                 }
             }
             cThread.Join(10000);
             SESettings.Default.Lang = strOld;
             Assert.Null(cErr);
-            Assert.Equal("en-US", strSeen);
+            ComponentResourceManager cRes = new ComponentResourceManager(typeof(global::ElroTia.ElroTia));
+            Assert.Equal(cRes.GetString("fileToolStripMenuItem.Text", new CultureInfo("en-US")), strSeen);
+            Assert.NotEqual(cRes.GetString("fileToolStripMenuItem.Text", new CultureInfo("zh-Hans")), strSeen);
         }
 
         [Fact]
