@@ -36,7 +36,7 @@ namespace ElroTia.Tests
         public void StartTakesTheSavedLanguage()
         {
             string strOld = SESettings.Default.Lang;
-            SESettings.Default.Lang = "en-US";
+            SESettings.Default.Lang = "zh-Hans";
             string strSeen = null;
             Exception cErr = null;
             Thread cThread = new Thread(() =>
@@ -60,8 +60,8 @@ namespace ElroTia.Tests
             SESettings.Default.Lang = strOld;
             Assert.Null(cErr);
             ComponentResourceManager cRes = new ComponentResourceManager(typeof(global::ElroTia.ElroTia));
-            Assert.Equal(cRes.GetString("fileToolStripMenuItem.Text", new CultureInfo("en-US")), strSeen);
-            Assert.NotEqual(cRes.GetString("fileToolStripMenuItem.Text", new CultureInfo("zh-Hans")), strSeen);
+            Assert.Equal(cRes.GetString("fileToolStripMenuItem.Text", new CultureInfo("zh-Hans")), strSeen);
+            Assert.NotEqual(cRes.GetString("fileToolStripMenuItem.Text", CultureInfo.InvariantCulture), strSeen);
         }
 
         [Fact]
