@@ -45,6 +45,33 @@ namespace ElroTia.Tests
             Assert.Equal("VW100", cItem.ItmAddr);
             Assert.Equal("level", cItem.ItmName);
         }
+
+        [Fact]
+        public void ModbusItemFormShowsRangeAndChecksTheLinearFactor()
+        {
+            ModbusRTUItemGrid cItem = (ModbusRTUItemGrid)ItemGridData.CreateGridData("MODBUS-RTU", 1);
+            cItem.Mathop = ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR];
+            ItemBaseForm cForm = ItemBaseForm.CreateItemForm(cItem, new List<string>());
+            Field<TextBox>(cForm, "itmNameTextBox").Text = "flow";
+            Field<TextBox>(cForm, "itmAddrTextBox").Text = "10";
+            Field<TextBox>(cForm, "itmFreqTextBox").Text = "60000";
+            Field<TextBox>(cForm, "slaveIDTextBox").Text = "300";
+            Click(cForm, "OKButton_Click");
+            Assert.NotEqual(DialogResult.OK, cForm.DialogResult);
+            Assert.EndsWith("(0~255)", Field<Label>(cForm, "slaveIDChkLabel").Text);
+
+            Field<TextBox>(cForm, "slaveIDTextBox").Text = "1";
+            Field<TextBox>(cForm, "extraATextBox").Text = "2";
+            Field<TextBox>(cForm, "extraBTextBox").Text = "x";
+            Click(cForm, "OKButton_Click");
+            Assert.NotEqual(DialogResult.OK, cForm.DialogResult);
+            Assert.EndsWith(global::ElroTia.Properties.Resources.ErrTipIntOrF, Field<Label>(cForm, "extraBChkLabel").Text);
+
+            Field<TextBox>(cForm, "extraBTextBox").Text = "0.5";
+            Click(cForm, "OKButton_Click");
+            Assert.Equal(DialogResult.OK, cForm.DialogResult);
+            Assert.Equal("0.5", cItem.MathValB);
+        }
     }
 
     [Collection("gateway")]
