@@ -1307,7 +1307,7 @@ namespace ElroTia
 			// An empty string is the only signal that no file is open yet.
 			if (strPath.Equals(""))
 			{
-				strPath = "Data\\" + cConf.FileName;
+				strPath = Path.Combine("Data", cConf.FileName);
 				try
 				{
 					if (!Directory.Exists("Data"))
