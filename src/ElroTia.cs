@@ -57,7 +57,8 @@ namespace ElroTia
 
 		
 		/// <summary>
-		/// The grids stay disabled and headerless until a device is selected in the tree.
+		/// The grids, and the import, export and test buttons, stay disabled until a device is
+		/// selected in the tree.
 		/// </summary>
 		private void InitGridView()
 		{
@@ -67,6 +68,9 @@ namespace ElroTia
 			this.ruleDataGridView.AllowUserToAddRows = false;
 			this.ruleDataGridView.Enabled = false;
 			this.ruleDataGridView.ColumnHeadersVisible = false;
+			this.importIRToolStripButton.Enabled = false;
+			this.exportIRToolStripButton.Enabled = false;
+			this.testToolStripButton.Enabled = false;
 		}
 
 		

@@ -66,6 +66,8 @@ namespace ElroTia.Forms
             m_cWANControl = new WANControl(cParams.WAN);
 
             DetectNet(cParams.ParamNet);
+            // DetectNet rebuilt the APN list, which replaces the box's text: the stored APN is put back.
+            m_cCellularControl.AssignForm();
         }
 
         private void GetGPS(byte byGPS, string strTime)

@@ -8,7 +8,8 @@
 #     framed by src/Comm/RegisterStatus.cs, on a register map seeded from registers.txt.
 # Anything it does not understand (other station, bad CRC, unknown function or file type) gets
 # no answer; the program then times out. Bytes that cannot be framed are dropped one by one.
-# Usage: gateway.py DEVICE REGISTERS_FILE       (Python 3 stdlib only; runs until killed)
+# With a STATE_DIR, each file written in full is kept there as the device keeps it across restarts.
+# Usage: gateway.py DEVICE REGISTERS_FILE [STATE_DIR]   (Python 3 stdlib only; runs until killed)
 import os
 import re
 import select
@@ -115,9 +116,24 @@ def frame_length(buf):
 
 
 class Gateway:
-    def __init__(self, regs):
+    def __init__(self, regs, state=None):
         self.regs = regs
         self.files = {}            # file type -> {'total': n, 'parts': {index: payload}}
+        self.state = state
+        for ftype in FILE_TYPES:
+            path = state and os.path.join(state, 'file-%02x.bin' % ftype)
+            if path and os.path.exists(path):
+                with open(path, 'rb') as fh:
+                    data = fh.read()
+                parts = [data[i:i + BLOCK] for i in range(0, len(data), BLOCK)]
+                self.files[ftype] = {'total': len(parts), 'parts': dict(enumerate(parts, 1))}
+
+    def keep(self, ftype):
+        stored = self.files[ftype]
+        if self.state and len(stored['parts']) == stored['total']:
+            os.makedirs(self.state, exist_ok=True)
+            with open(os.path.join(self.state, 'file-%02x.bin' % ftype), 'wb') as fh:
+                fh.write(b''.join(stored['parts'][i] for i in range(1, stored['total'] + 1)))
 
     def answer(self, f):
         """Reply (bytes) for one CRC-checked frame, or None for no answer."""
@@ -146,6 +162,7 @@ class Gateway:
             if not stored or stored['total'] != total or not 1 <= part <= total:
                 return None
             stored['parts'][part] = bytes(f[9:-2])
+            self.keep(ftype)
             return with_crc(f[:9])     # the request's first 9 bytes, fresh CRC
         stored = self.files.get(ftype)              # FN_FILE_READ: the total sent is ignored
         if not stored or part not in stored['parts']:
@@ -200,9 +217,9 @@ def serve(fd, gw):
 
 
 def main():
-    if len(sys.argv) != 3:
-        sys.exit('usage: gateway.py DEVICE REGISTERS_FILE')
-    gw = Gateway(load_registers(sys.argv[2]))
+    if len(sys.argv) not in (3, 4):
+        sys.exit('usage: gateway.py DEVICE REGISTERS_FILE [STATE_DIR]')
+    gw = Gateway(load_registers(sys.argv[2]), sys.argv[3] if len(sys.argv) == 4 else None)
     fd = os.open(sys.argv[1], os.O_RDWR | os.O_NOCTTY)
     tty.setraw(fd, termios.TCSANOW)      # TCSANOW: keep bytes already waiting
     log('gateway stand-in on %s, %d registers seeded' % (sys.argv[1], len(gw.regs)))

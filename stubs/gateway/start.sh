@@ -6,7 +6,9 @@
 #   start.sh [EXE]                 EXE defaults to src/bin/Debug/net48/ElroTia.exe of the repo
 #   start.sh --gateway-only LINK   socat and stand-in only; prints LINK (the program-side
 #                                  port) once ready and runs until killed
-# Environment: GW_PORT (program-side port; default COM1 beside the exe), GW_REGISTERS (seed file; default registers.txt here), GW_LOG (stand-in log).
+# Environment: GW_PORT (program-side port; default COM1 beside the exe), GW_REGISTERS (seed file;
+# default registers.txt here), GW_STATE (where downloaded files are kept; default gateway-files
+# beside the exe), GW_LOG (stand-in log).
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(cd "$here/../.." && pwd)
@@ -33,7 +35,7 @@ start_gateway() {   # $1: program-side port path
     pids+=($!)
     for i in $(seq 50); do [[ -e $tmp/gw && -e $port ]] && break; sleep 0.1; done
     [[ -e $port ]] || { cat "$tmp/socat.log" >&2; echo "start.sh: socat made no $port" >&2; exit 1; }
-    python3 "$here/gateway.py" "$tmp/gw" "${GW_REGISTERS:-$here/registers.txt}" 2>>"$log" &
+    python3 "$here/gateway.py" "$tmp/gw" "${GW_REGISTERS:-$here/registers.txt}" ${GW_STATE:+"$GW_STATE"} 2>>"$log" &
     pids+=($!)
     for i in $(seq 50); do grep -q seeded "$log" && break; sleep 0.1; done
     grep -q seeded "$log" || { cat "$log" >&2; echo "start.sh: the stand-in did not start" >&2; exit 1; }
@@ -52,6 +54,8 @@ exe=$(realpath "${1:-$root/src/bin/Debug/net48/ElroTia.exe}")
 # The program's port settings take COM names only; Mono opens a relative port name from the
 # working directory, so the link COM1 beside the exe is the port of a first start.
 port=${GW_PORT:-$(dirname "$exe")/COM1}
+# The files the program downloads are kept beside the exe, so they are there after a restart.
+GW_STATE=${GW_STATE:-$(dirname "$exe")/gateway-files}
 gcc -shared -fPIC -o "$tmp/ptyshim.so" "$here/ptyshim.c" -ldl
 start_gateway "$port"
 echo "gateway stand-in on $port"

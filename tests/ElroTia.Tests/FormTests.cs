@@ -72,6 +72,16 @@ namespace ElroTia.Tests
             Assert.Equal(DialogResult.OK, cForm.DialogResult);
             Assert.Equal("0.5", cItem.MathValB);
         }
+
+        [Fact]
+        public void SystemParametersShowTheStoredAPN()
+        {
+            SEParamConfig cParams = new SEParamConfig(true);
+            cParams.Cellular.ParamAPN = "testapn";
+            ParamForm cForm = new ParamForm(cParams, false);
+            Assert.Equal("testapn", Field<ComboBox>(Field<global::ElroTia.Forms.Params.CellularControl>(cForm, "m_cCellularControl"), "paramAPNComboBox").Text);
+            cForm.Dispose();
+        }
     }
 
     [Collection("gateway")]
