@@ -82,6 +82,27 @@ namespace ElroTia.Tests
             Assert.Equal("testapn", Field<ComboBox>(Field<global::ElroTia.Forms.Params.CellularControl>(cForm, "m_cCellularControl"), "paramAPNComboBox").Text);
             cForm.Dispose();
         }
+
+        [Fact]
+        public void RuleRowHeaderMenuActsOnTheClickedRow()
+        {
+            global::ElroTia.ElroTia cMain = new global::ElroTia.ElroTia();
+            BindingList<RuleGridData> blRules = Field<BindingList<RuleGridData>>(cMain, "m_blRules");
+            DataGridView cGrid = Field<DataGridView>(cMain, "ruleDataGridView");
+            cGrid.DataSource = blRules;
+            cGrid.Enabled = true;
+            for (uint i = 1; i <= 3; i++)
+            {
+                blRules.Add(new RuleGridData(i) { RuleName = "r" + i, ItemRef = "a", CoeL1 = "1", CoeL2 = "", RuleNote = "" });
+            }
+            cMain.Show();
+            DataGridViewCellContextMenuStripNeededEventArgs e = new DataGridViewCellContextMenuStripNeededEventArgs(-1, 2);
+            cMain.GetType().GetMethod("ruleDataGridView_CellContextMenuStripNeeded", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cMain, new object[] { cGrid, e });
+            int iRow = cGrid.CurrentRow.Index;
+            cMain.Dispose();
+            Assert.NotNull(e.ContextMenuStrip);
+            Assert.Equal(2, iRow);
+        }
     }
 
     [Collection("gateway")]
