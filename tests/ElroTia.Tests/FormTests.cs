@@ -95,13 +95,18 @@ namespace ElroTia.Tests
             {
                 blRules.Add(new RuleGridData(i) { RuleName = "r" + i, ItemRef = "a", CoeL1 = "1", CoeL2 = "", RuleNote = "" });
             }
-            cMain.Show();
             DataGridViewCellContextMenuStripNeededEventArgs e = new DataGridViewCellContextMenuStripNeededEventArgs(-1, 2);
-            cMain.GetType().GetMethod("ruleDataGridView_CellContextMenuStripNeeded", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cMain, new object[] { cGrid, e });
-            int iRow = cGrid.CurrentRow.Index;
-            cMain.Dispose();
-            Assert.NotNull(e.ContextMenuStrip);
-            Assert.Equal(2, iRow);
+            try
+            {
+                cMain.Show();
+                cMain.GetType().GetMethod("ruleDataGridView_CellContextMenuStripNeeded", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cMain, new object[] { cGrid, e });
+                Assert.NotNull(e.ContextMenuStrip);
+                Assert.Equal(2, cGrid.CurrentCell.RowIndex);
+            }
+            finally
+            {
+                cMain.Dispose();
+            }
         }
     }
 
