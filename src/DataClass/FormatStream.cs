@@ -197,6 +197,23 @@ namespace ElroTia.DataClass
 			return iEndRows;
 		}
 		/// <summary>
+		/// 导出的各行：序号列在前
+		/// </summary>
+		protected static List<List<string>> ListRows(IEnumerable<IGridDataProc> lData)
+		{
+			List<List<string>> lRows = new List<List<string>>();
+			int seq = 1;
+			foreach (IGridDataProc data in lData)
+			{
+				List<string> lStr = data.ToStrArr();
+				// Column 0 is a running sequence number starting at 1; GenGridData on import
+				// discards it and uses the row position instead.
+				lStr.Insert(0, (seq++).ToString());
+				lRows.Add(lStr);
+			}
+			return lRows;
+		}
+		/// <summary>
 		/// 读取Excel文件首个工作表到 m_lLines（首行为表头）
 		/// </summary>
 		protected bool ReadExcel()

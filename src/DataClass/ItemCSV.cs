@@ -268,23 +268,6 @@ namespace ElroTia.DataClass
             return WriteExcel(ListRows(lItems));
         }
         /// <summary>
-        /// 导出的各行：序号列在前
-        /// </summary>
-        protected List<List<string>> ListRows(List<ItemGridData> lItems)
-        {
-            List<List<string>> lRows = new List<List<string>>();
-            int seq = 1;
-            foreach (ItemGridData item in lItems)
-            {
-                List<string> lStr = item.ToStrArr();
-                // Column 0 is a running sequence number starting at 1; GenGridData on import
-                // discards it and uses the row position instead.
-                lStr.Insert(0, (seq++).ToString());
-                lRows.Add(lStr);
-            }
-            return lRows;
-        }
-        /// <summary>
         /// 检测数据项格式合法性
         /// </summary>
         /// <param name="cItem">数据项</param>

@@ -95,21 +95,6 @@ namespace ElroTia.DataClass
             return WriteExcel(ListRows(lRules));
         }
         /// <summary>
-        /// 导出的各行：序号列在前
-        /// </summary>
-        private List<List<string>> ListRows(List<RuleGridData> lRules)
-        {
-            List<List<string>> lRows = new List<List<string>>();
-            int seq = 1;
-            foreach (RuleGridData rule in lRules)
-            {
-                List<string> lStr = rule.ToStrArr();
-                lStr.Insert(0, (seq++).ToString());
-                lRows.Add(lStr);
-            }
-            return lRows;
-        }
-        /// <summary>
         /// 导入csv文件数据
         /// </summary>
         /// <param name="lNames">数据项名称</param>
