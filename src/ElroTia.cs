@@ -1766,10 +1766,10 @@ namespace ElroTia
 			this.exportSaveFileDialog.FileName = SESettings.Default.ExportFileName;
 			if (System.Windows.Forms.DialogResult.OK == this.exportSaveFileDialog.ShowDialog())
 			{
-				// The path is lowercased, so the extension checks match .CSV, .Xls and so on. The
-				// lowercased path is also what gets written and remembered.
-				string strPath = this.exportSaveFileDialog.FileName.ToLower();
-				string ext = Path.GetExtension(strPath);
+				// Only the extension is lowercased, so the checks match .CSV, .Xls and so on; the
+				// path is written and remembered as chosen.
+				string strPath = this.exportSaveFileDialog.FileName;
+				string ext = Path.GetExtension(strPath).ToLower();
 				if (ext.Equals(".csv"))
 				{
 					this.ExportCSV(strPath);
@@ -1793,8 +1793,8 @@ namespace ElroTia
 			this.importOpenFileDialog.FileName = SESettings.Default.ImportFileName;
 			if (System.Windows.Forms.DialogResult.OK == this.importOpenFileDialog.ShowDialog())
 			{
-				string strPath = this.importOpenFileDialog.FileName.ToLower();
-				string ext = Path.GetExtension(strPath);
+				string strPath = this.importOpenFileDialog.FileName;
+				string ext = Path.GetExtension(strPath).ToLower();
 				if (ext.Equals(".csv"))
 				{
 					this.ImportCSV(strPath, ((DeviceNode)this.devTreeView.SelectedNode.Tag).ItmNames);

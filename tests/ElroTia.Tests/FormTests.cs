@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ElroTia.Comm;
+using ElroTia.Config;
 using ElroTia.DataClass;
 using ElroTia.Forms;
 using ElroTia.Item;
@@ -106,6 +108,61 @@ namespace ElroTia.Tests
             finally
             {
                 cMain.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GridExportAndImportKeepTheChosenPath()
+        {
+            string strDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "Upper");
+            Directory.CreateDirectory(strDir);
+            string[] strOld = { SESettings.Default.ExportInitDir, SESettings.Default.ExportFileName, SESettings.Default.ImportInitDir, SESettings.Default.ImportFileName };
+            global::ElroTia.ElroTia cMain = new global::ElroTia.ElroTia();
+            // Answers each dialog the buttons open: the file dialogs take the folder and name from
+            // the settings, so their accept button is pressed; a message box is closed.
+            Timer cAnswer = new Timer { Interval = 300 };
+            cAnswer.Tick += (s, e) =>
+            {
+                foreach (Form cForm in Application.OpenForms.Cast<Form>().Where(x => x != cMain).ToList())
+                {
+                    if (cForm.AcceptButton != null) cForm.AcceptButton.PerformClick(); else cForm.Close();
+                }
+            };
+            try
+            {
+                cMain.Show();
+                typeof(global::ElroTia.ElroTia).GetField("m_cDataConf", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cMain, GatewayTests.SampleData());
+                cMain.GetType().GetMethod("UpdateDisplay", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cMain, null);
+                TreeView cTree = Field<TreeView>(cMain, "devTreeView");
+                cTree.SelectedNode = cTree.Nodes[0].Nodes[0];
+                cAnswer.Start();
+                void ExportThenImport(int iTab, string strFile, Action clear)
+                {
+                    Field<TabControl>(cMain, "dataTabControl").SelectedIndex = iTab;
+                    SESettings.Default.ExportInitDir = SESettings.Default.ImportInitDir = strDir;
+                    SESettings.Default.ExportFileName = SESettings.Default.ImportFileName = strFile;
+                    Click(cMain, "exportIRToolStripButton_Click");
+                    Assert.True(File.Exists(Path.Combine(strDir, strFile)), strFile);
+                    clear();
+                    Click(cMain, "importIRToolStripButton_Click");
+                }
+                // Rules first, since an item import empties the rule grid.
+                BindingList<RuleGridData> blRules = Field<BindingList<RuleGridData>>(cMain, "m_blRules");
+                ExportThenImport(1, "Rules.xlsx", blRules.Clear);
+                Assert.Equal("high", blRules.Single().RuleName);
+                ExportThenImport(0, "ITEMS.CSV", () => Field<ItemGridView>(cMain, "m_cGrid").ClearAll(false));
+                Assert.Equal("flow", Field<ItemGridView>(cMain, "m_cGrid").GetGridList().Single().ItmName);
+            }
+            finally
+            {
+                cAnswer.Dispose();
+                cMain.Dispose();
+                SESettings.Default.ExportInitDir = strOld[0];
+                SESettings.Default.ExportFileName = strOld[1];
+                SESettings.Default.ImportInitDir = strOld[2];
+                SESettings.Default.ImportFileName = strOld[3];
+                SESettings.Default.Save();
+                Directory.Delete(Path.GetDirectoryName(strDir), true);
             }
         }
     }

@@ -54,7 +54,7 @@ namespace ElroTia.Tests
     [Collection("gateway")]
     public class GatewayTests
     {
-        private static DataConfig SampleData()
+        internal static DataConfig SampleData()
         {
             DataConfig cConf = new DataConfig(true);
             ChannelNode cChn = ChannelNode.CreateChannel("MODBUS-RTU", 1);
