@@ -98,7 +98,7 @@ namespace ElroTia.Device
                 // For result codes 3 and 4 the allowed range is added to the message.
                 if (iChk == 3 || iChk == 4)
                 {
-                    devIDChkLabel.Text = "*" + ConfFormGuide.s_dicError[iChk] + "(" + uint.MinValue.ToString() + "~" + 255.ToString() + ")";
+                    devIDChkLabel.Text = "*" + ConfFormGuide.s_dicError[iChk] + "(" + 1.ToString() + "~" + 255.ToString() + ")";
                 }
                 return false;
             }
