@@ -134,8 +134,8 @@ namespace ElroTia
 		
 		/// <summary>
 		/// Removes the channel from DataConfig and the tree. Its serial key is put back into
-		/// DataConfig.s_dicSerial with the value from SerialConf.s_dicSerial. Dictionary.Add throws
-		/// if that key is already present.
+		/// DataConfig.s_dicSerial with the value from SerialConf.s_dicSerial, also when that key is
+		/// already present.
 		/// </summary>
 		private void DelChannel(TreeNode cNode)
 		{
@@ -146,7 +146,7 @@ namespace ElroTia
 				if (cNode.Name.Equals("channel"))
 				{
 				    this.m_cDataConf.DelChannel(((ChannelNode)cNode.Tag).Seq);
-				    DataConfig.s_dicSerial.Add(((ChannelNode)cNode.Tag).Serial.Serial,SerialConf.s_dicSerial[((ChannelNode)cNode.Tag).Serial.Serial]);
+				    DataConfig.s_dicSerial[((ChannelNode)cNode.Tag).Serial.Serial] = SerialConf.s_dicSerial[((ChannelNode)cNode.Tag).Serial.Serial];
 				    this.devTreeView.Nodes.Remove(cNode);
 				}
 				else

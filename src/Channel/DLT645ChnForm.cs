@@ -70,9 +70,9 @@ namespace ElroTia.Channel
             InitializeComponent();
             // The port list is a copy, so adding this channel's own port does not change the
             // shared DataConfig.s_dicSerial. The port the channel already holds is added so it can
-            // be shown and kept.
+            // be shown and kept; the indexer also takes a port the list holds already.
             Dictionary<byte, string> dicSerial = new Dictionary<byte, string>(DataConfig.s_dicSerial);
-            dicSerial.Add(cChannel.Serial.Serial, SerialConf.s_dicSerial[cChannel.Serial.Serial]);
+            dicSerial[cChannel.Serial.Serial] = SerialConf.s_dicSerial[cChannel.Serial.Serial];
             this.chnSerialComboBox.DataSource = new BindingSource(dicSerial, null);
             chnSerialComboBox.DisplayMember = "Value";
             chnSerialComboBox.ValueMember = "Key";

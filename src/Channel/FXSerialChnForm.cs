@@ -60,10 +60,9 @@ namespace ElroTia.Channel
 
             Dictionary<byte, string> dicSerial = new Dictionary<byte, string>(DataConfig.s_dicSerial);
             // Adds the channel's own port back to the offered list, since DataConfig.s_dicSerial
-            // may not list it. Dictionary.Add throws ArgumentException if that key is already
-            // present, and the indexer throws KeyNotFoundException if SerialConf.s_dicSerial lacks
-            // it.
-            dicSerial.Add(cChannel.Serial.Serial, SerialConf.s_dicSerial[cChannel.Serial.Serial]);
+            // may not list it. The indexer also takes a port that is already listed, and throws
+            // KeyNotFoundException if SerialConf.s_dicSerial lacks it.
+            dicSerial[cChannel.Serial.Serial] = SerialConf.s_dicSerial[cChannel.Serial.Serial];
 
             this.chnSerialComboBox.DataSource = new BindingSource(dicSerial, null);
             this.chnSerialComboBox.DisplayMember = "Value";

@@ -73,9 +73,9 @@ namespace ElroTia.Channel
             // The list is copied so that adding the channel's own port does not change the shared
             // DataConfig.s_dicSerial.
             Dictionary<byte, string> dicSerial = new Dictionary<byte, string>(DataConfig.s_dicSerial);
-            // Add throws if the channel's port key is already in the copy, and the indexer throws
-            // if SerialConf.s_dicSerial lacks it.
-            dicSerial.Add(cChannel.Serial.Serial, SerialConf.s_dicSerial[cChannel.Serial.Serial]);
+            // The indexer also takes a port key already in the copy, and throws if
+            // SerialConf.s_dicSerial lacks it.
+            dicSerial[cChannel.Serial.Serial] = SerialConf.s_dicSerial[cChannel.Serial.Serial];
             chnSerialComboBox.DataSource = new BindingSource(dicSerial, null);
             chnSerialComboBox.DisplayMember = "Value";
             chnSerialComboBox.ValueMember = "Key";

@@ -84,10 +84,9 @@ namespace ElroTia.Channel
             // Copies DataConfig.s_dicSerial so the channel's own port can be added without
             // changing the shared list.
             Dictionary<byte, string> dicSerialByte = new Dictionary<byte, string>(DataConfig.s_dicSerial);
-            // Dictionary.Add throws if the channel's port is already a key in
-            // DataConfig.s_dicSerial. The port must also be a key in SerialConf.s_dicSerial, or
-            // the indexer throws.
-            dicSerialByte.Add(cChannel.Serial.Serial, SerialConf.s_dicSerial[cChannel.Serial.Serial]);
+            // The indexer also takes a port that is already a key in DataConfig.s_dicSerial. The
+            // port must be a key in SerialConf.s_dicSerial, or the indexer throws.
+            dicSerialByte[cChannel.Serial.Serial] = SerialConf.s_dicSerial[cChannel.Serial.Serial];
             chnSerialComboBox.DataSource = new BindingSource(dicSerialByte, null);
             chnSerialComboBox.DisplayMember = "Value";
             chnSerialComboBox.ValueMember = "Key";

@@ -302,10 +302,9 @@ namespace ElroTia.Channel {
          if (m_cChannel == null) {
             m_cChannel = GenChannel(chnDevTypeComboBox.Text, chnDrvTypeComboBox.Text, byte.Parse(chnIDTextBox.Text));
          } else {
-            // Dictionary.Add throws if the key is already there, so the serial entry must be
-            // absent from DataConfig.s_dicSerial when editing starts. It is put back here for
-            // AssignChannel and taken out again after it.
-            DataConfig.s_dicSerial.Add(m_cChannel.Serial.Serial, SerialConf.s_dicSerial[m_cChannel.Serial.Serial]);
+            // The serial entry is put back here for AssignChannel and taken out again after it;
+            // the indexer also takes an entry that is there already.
+            DataConfig.s_dicSerial[m_cChannel.Serial.Serial] = SerialConf.s_dicSerial[m_cChannel.Serial.Serial];
          }
 
          m_cChannel.Name = chnNameTextBox.Text;
