@@ -1344,7 +1344,7 @@ namespace ElroTia
 			BinaryReader br;
 			try
 			{
-				br = new BinaryReader(new FileStream(strPath, FileMode.Open));
+				br = new BinaryReader(new FileStream(strPath, FileMode.Open, FileAccess.Read));
 			}
 			catch (IOException ex)
 			{

@@ -367,7 +367,7 @@ namespace ElroTia.DTU
             BinaryReader BR;
             try
             {
-                BR = new BinaryReader(File.Open(strPath, FileMode.Open));
+                BR = new BinaryReader(File.Open(strPath, FileMode.Open, FileAccess.Read));
             }
             catch (System.IO.IOException ioex)
             {
