@@ -402,8 +402,8 @@ namespace ElroTia.DTU
             dtuECodeTextBox.Text = (string)((ComboBox)sender).SelectedValue;
             // The lookup uses the display text, which is why names in m_dicIPs must match those in
             // m_dicIDs.
-            dtuIP1TextBox.Text = m_dicIPs[((ComboBox)sender).Text];
-            if (((ComboBox)sender).Text.Equals(DTUResources.DTUIPCuntomize))
+            dtuIP1TextBox.Text = m_dicIPs[((ComboBox)sender).GetItemText(((ComboBox)sender).SelectedItem)];
+            if (((ComboBox)sender).GetItemText(((ComboBox)sender).SelectedItem).Equals(DTUResources.DTUIPCuntomize))
             {
                 dtuIP1TextBox.ReadOnly = false;
                 dtuECodeTextBox.ReadOnly = false;
