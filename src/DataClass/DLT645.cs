@@ -298,8 +298,8 @@ namespace ElroTia.DataClass
             // Goes through the Addr text property, so only the 6 displayed bytes are copied.
             Addr = ((DLT645Item)obj).Addr;
             m_uiDataCode = ((DLT645Item)obj).DataCode;
-            // Takes the source's ExtraSet reference, so after this both items share one ExtraSet.
-            m_cExtraSet = ((DLT645Item)obj).Extra;
+            // Copies the source's ExtraSet values through the Extra setter, so no ExtraSet is shared.
+            Extra = ((DLT645Item)obj).Extra;
             // The private fields are set directly, so bits 2 and 3 of m_byCon come from
             // base.Assign, not from these flags.
             m_bAlterPost = ((DLT645Item)obj).AlterPost;
