@@ -209,8 +209,8 @@ namespace ElroTia.DataClass
             set
             {
                 m_bAlterPost = value;
-                // Bit 3 of m_byCon mirrors this flag. Assigning the private field directly, as
-                // Assign does, leaves the bit unchanged.
+                // Bit 3 of m_byCon mirrors this flag. Assigning the private field directly leaves
+                // the bit unchanged.
                 if (value) { m_byCon |= (byte)(1 << 3); }
                 else { m_byCon &= unchecked((byte)~(1 << 3)); }
             }
@@ -300,10 +300,9 @@ namespace ElroTia.DataClass
             m_uiDataCode = ((DLT645Item)obj).DataCode;
             // Copies the source's ExtraSet values through the Extra setter, so no ExtraSet is shared.
             Extra = ((DLT645Item)obj).Extra;
-            // The private fields are set directly, so bits 2 and 3 of m_byCon come from
-            // base.Assign, not from these flags.
-            m_bAlterPost = ((DLT645Item)obj).AlterPost;
-            m_bEdian = ((DLT645Item)obj).Edian;
+            // Set through the setters, so bits 2 and 3 of m_byCon follow these flags.
+            AlterPost = ((DLT645Item)obj).AlterPost;
+            Edian = ((DLT645Item)obj).Edian;
         }
         
         /// <summary>

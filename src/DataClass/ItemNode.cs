@@ -246,16 +246,16 @@ namespace ElroTia.DataClass
         /// <param name="obj">复制源头</param>
         public virtual void Assign(ItemNode obj)
         {
-            // ID and m_byCon are not copied, and the fields are set directly rather than through
-            // the setters, so the control bits keep their old values even if Report or RW differ.
+            // ID and m_byCon are not copied; Report and RW are set through the setters, so the
+            // control bits follow the copied values.
             this.m_strTag = obj.TypeTag;
             this.m_uiSeq = obj.Seq;
             this.m_strName = obj.Name;
             this.m_strAlias = obj.Alias;
             this.m_byType = obj.DType;
             this.m_uiFreq = obj.Freq;
-            this.m_bReport = obj.Report;
-            this.m_bRW = obj.RW;
+            this.Report = obj.Report;
+            this.RW = obj.RW;
         }
         protected virtual void init()
         {

@@ -171,17 +171,16 @@ namespace ElroTia.DataClass
         /// <param name="obj">MODBUS RTU协议数据项</param>
         public override void Assign(ItemNode obj)
         {
-            // Assign copies only the bool fields, not the setters, so the control byte comes from
-            // base.Assign and is not rebuilt.
+            // The flags are set through the setters, so the control byte follows them.
             base.Assign(obj);    //与整个数据项结构相关的统一复制
 
             m_bySlvID = ((ModbusRTUItem)obj).SlaveID;
             m_ushAddr = ((ModbusRTUItem)obj).Addr;
             m_byFCode = ((ModbusRTUItem)obj).FCode;
             m_cExtraSet.Assign(((ModbusRTUItem)obj).Extra);
-            m_bEdian = ((ModbusRTUItem)obj).Edian;
-            m_bAlterPost = ((ModbusRTUItem)obj).AlterPost;
-            m_bBCD = ((ModbusRTUItem)obj).BCD;
+            Edian = ((ModbusRTUItem)obj).Edian;
+            AlterPost = ((ModbusRTUItem)obj).AlterPost;
+            BCD = ((ModbusRTUItem)obj).BCD;
         }
 
         /// <summary>
