@@ -125,9 +125,9 @@ namespace ElroTia.DataClass
         public override void Assign(ItemNode obj)
         {
             base.Assign(obj);
-            // Unlike the DLT645 item, the ExtraSet is not copied here; the fields come only from
-            // base.Assign plus the address.
+            // The fields come from base.Assign plus the address and the ExtraSet.
             m_strAddr = ((MhaqTXItem)obj).Addr;            
+            m_cExtraSet.Assign(((MhaqTXItem)obj).Extra);
 
         }
         /// <summary>
