@@ -598,7 +598,7 @@ namespace ElroTia.Item
             // box.
             if (this.CheckDataCode())
             {
-                this.DetectDataCode((sender as TextBox).Text);
+                this.DetectDataCode((sender as TextBox).Text.Trim());
             }
         }
 
