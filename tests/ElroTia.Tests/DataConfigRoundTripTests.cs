@@ -302,6 +302,37 @@ namespace ElroTia.Tests
         }
 
         /// <summary>
+        /// An item edited in the grid is copied into the stored one (DeviceNode.UpdateItem), so
+        /// its flags and math operation must reach the saved file.
+        /// </summary>
+        [Fact]
+        public void EditedItemsKeepTheirFlagsAndMathThroughSaveAndOpen()
+        {
+            DataConfig cConf = new DataConfig(true);
+            DeviceNode cModbus = AddDevice(AddChannel(cConf, "MODBUS-RTU", 1), 1);
+            AddItem<ModbusRTUItem>(cModbus, "温度", "", 5, 60000, true, false);
+            ModbusRTUItem cEdit = (ModbusRTUItem)ItemNode.CreateItem(cModbus.TypeTag, 1);
+            cEdit.Name = "温度";
+            cEdit.Report = false;
+            cEdit.RW = true;
+            cEdit.Edian = true;
+            cModbus.UpdateItem("温度", cEdit);
+            DeviceNode cMhaq = AddDevice(AddChannel(cConf, "Mhaq-TX", 2), 2);
+            AddItem<MhaqTXItem>(cMhaq, "流量", "", 5, 60000, true, false).Addr = "R0102";
+            MhaqTXItem cMath = (MhaqTXItem)ItemNode.CreateItem(cMhaq.TypeTag, 1);
+            cMath.Name = "流量";
+            cMath.Addr = "R0102";
+            cMath.Extra = new ExtraSet(ExtraType.E_EXTRA_LINEAR, "2.5", "-1");
+            cMhaq.UpdateItem("流量", cMath);
+
+            DataConfig cBack = Open(Save(cConf));
+
+            ModbusRTUItem cItm = (ModbusRTUItem)cBack.ChannelList[0].DevList[0].ItemList[0];
+            Assert.Equal(new bool[] { false, true, true }, new bool[] { cItm.Report, cItm.RW, cItm.Edian });
+            AssertExtra(cMath.Extra, ((MhaqTXItem)cBack.ChannelList[1].DevList[0].ItemList[0]).Extra);
+        }
+
+        /// <summary>
         /// Offset of the channel's protocol byte: the 10 header bytes, the channel ID, then its
         /// name "通道 MODBUS-RTU" as 17 UTF-8 bytes and a zero.
         /// </summary>
