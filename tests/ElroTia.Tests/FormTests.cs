@@ -76,6 +76,18 @@ namespace ElroTia.Tests
         }
 
         [Fact]
+        public void DLT645ItemFormTakesAListedDataCodeTypedAfterASpace()
+        {
+            ItemBaseForm cForm = ItemBaseForm.CreateItemForm(ItemGridData.CreateGridData("DLT645", 1), new List<string>());
+            TextBox cCode = Field<TextBox>(cForm, "dataCodeTextBox");
+            cCode.Text = " 0x00000100";
+            cForm.GetType().GetMethod("dataCodeTextBox_Validated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cForm, new object[] { cCode, EventArgs.Empty });
+            Assert.Equal(global::ElroTia.Properties.DriverResource.DLTActiveTotalPower1, Field<ComboBox>(cForm, "dataCodeComboBox").Text);
+            Assert.True(cCode.ReadOnly);
+            cForm.Dispose();
+        }
+
+        [Fact]
         public void SystemParametersShowTheStoredAPN()
         {
             SEParamConfig cParams = new SEParamConfig(true);
