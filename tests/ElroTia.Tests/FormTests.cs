@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ElroTia.Channel;
 using ElroTia.Comm;
 using ElroTia.Config;
 using ElroTia.DataClass;
@@ -85,6 +86,29 @@ namespace ElroTia.Tests
             Assert.Equal(global::ElroTia.Properties.DriverResource.DLTActiveTotalPower1, Field<ComboBox>(cForm, "dataCodeComboBox").Text);
             Assert.True(cCode.ReadOnly);
             cForm.Dispose();
+        }
+
+        /// <summary>
+        /// A refused file leaves the shared free-port list full while the old channel keeps its
+        /// port; editing that channel afterwards must still work.
+        /// </summary>
+        [Fact]
+        public void ChannelIsStillEditableAfterARefusedFile()
+        {
+            new DataConfig(true);
+            ChannelConfigForm cAdd = new ChannelConfigForm(1);
+            Field<TextBox>(cAdd, "chnNameTextBox").Text = "meter";
+            Click(cAdd, "OKButton_Click");
+            ChannelNode cChn = cAdd.ChnNode;
+            Assert.False(DataConfig.s_dicSerial.ContainsKey(cChn.Serial.Serial));
+            Assert.Null(new DataConfBuilder(new byte[1048576]).CreateConf());
+
+            ChannelConfigForm cEdit = new ChannelConfigForm(cChn);
+            Click(cEdit, "OKButton_Click");
+            Assert.Equal(DialogResult.OK, cEdit.DialogResult);
+            Assert.False(DataConfig.s_dicSerial.ContainsKey(cChn.Serial.Serial));
+            cAdd.Dispose();
+            cEdit.Dispose();
         }
 
         [Fact]
