@@ -41,7 +41,7 @@ namespace ElroTia.Item
             }
             else if (cDevice.TypeTag.Equals("SIEMENS-PPI"))
             {
-                return new SiemensPPTGridView(cGrid, cDevice);
+                return new SiemensPPIGridView(cGrid, cDevice);
             }
             else if (cDevice.TypeTag.Equals("DLT645"))
             {

@@ -13,9 +13,9 @@ namespace ElroTia.Item
     /// the device's item list are kept in the same order so a grid row index also addresses the
     /// device item.
     /// </summary>
-    public class SiemensPPTGridView : ItemGridView
+    public class SiemensPPIGridView : ItemGridView
     {
-        public SiemensPPTGridView(DataGridView cGrid, DeviceNode cDevice)
+        public SiemensPPIGridView(DataGridView cGrid, DeviceNode cDevice)
         {
             this.m_cGrid = cGrid;
             this.m_blItms = new BindingList<SiemensPPIItemGrid>();
