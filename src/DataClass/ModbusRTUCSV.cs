@@ -173,7 +173,7 @@ namespace ElroTia.DataClass
                 m_strErr = FormatErrMsg(iLineNum, Resources.GridMathop, Resources.ErrTipFormat);
                 return false;
             }
-            if (((ModbusRTUItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[1]) || ((ModbusRTUItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[3]))
+            if (((ModbusRTUItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_RATE]) || ((ModbusRTUItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 iVal = ConfFormGuide.DetectTextFormat(((ModbusRTUItemGrid)cItem).MathValA.Trim(), @"^[-]?(0|[1-9][0-9]*)([.][0-9]+)?$", 19, out bErr);
                 if (bErr)
@@ -182,7 +182,7 @@ namespace ElroTia.DataClass
                     return false;
                 }
             }
-            else if (((ModbusRTUItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[2]))
+            else if (((ModbusRTUItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_MASK]))
             {
                 iVal = ConfFormGuide.DetectTextFormat(((ModbusRTUItemGrid)cItem).MathValA.Trim(), @"0[xX][0-9a-fA-F]+$", 10, out bErr);
                 if (bErr)
@@ -191,7 +191,7 @@ namespace ElroTia.DataClass
                     return false;
                 }
             }
-            if (((ModbusRTUItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[3]))
+            if (((ModbusRTUItemGrid)cItem).Mathop.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 iVal = ConfFormGuide.DetectTextFormat(((ModbusRTUItemGrid)cItem).MathValB.Trim(), @"^[-]?(0|[1-9][0-9]*)([.][0-9]+)?$", 19, out bErr);
                 if (bErr)

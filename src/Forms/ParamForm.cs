@@ -188,8 +188,8 @@ namespace ElroTia.Forms
             if (bSign)
             {
                 this.paramGPSTimeChkLabel.Text = "*" + DataClass.ConfFormGuide.s_dicError[iErrCode];
-                // Only codes 3 and 4 get the allowed range appended to the message.
-                if (iErrCode == 3 || iErrCode == 4)
+                // Only format and range errors get the allowed range appended to the message.
+                if (iErrCode == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT || iErrCode == (int)ConfFormGuide.bINPUTERROR.OUTOFRANGE)
                     this.paramGPSTimeChkLabel.Text = "*" + DataClass.ConfFormGuide.s_dicError[iErrCode] + "(" + 60+ "~" + 4294967 + ")";
                 return false;
             }
@@ -204,7 +204,7 @@ namespace ElroTia.Forms
             if (bSign)
             {
                 this.paramHeartChkLabel.Text = "*" + DataClass.ConfFormGuide.s_dicError[iErrCode];
-                if (iErrCode == 3 || iErrCode == 4)
+                if (iErrCode == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT || iErrCode == (int)ConfFormGuide.bINPUTERROR.OUTOFRANGE)
                     this.paramHeartChkLabel.Text = "*" + DataClass.ConfFormGuide.s_dicError[iErrCode] + "(" + 20 + "~" + 4294967 + ")";
                 return false;
             }   

@@ -137,14 +137,14 @@ namespace ElroTia.Item
             // The same three-way split appears in OKButton_Click and
             // itmOPComboBox_SelectionChangeCommitted and must stay in step with them. Entry 3 uses
             // both A and B, entry 0 uses neither, and every other entry uses only A.
-            if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[3]))
+            if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 this.extraATextBox.Enabled = true;
                 this.extraBTextBox.Enabled = true;
                 this.extraATextBox.Text = cGItem.MathValA;
                 this.extraBTextBox.Text = cGItem.MathValB;
             }
-            else if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[0]))
+            else if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_NONE]))
             {
                 this.extraATextBox.Enabled = false;
                 this.extraBTextBox.Enabled = false;
@@ -288,8 +288,8 @@ namespace ElroTia.Item
             if (bError)
             {
                 itmAddrChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr];
-                // For error code 3, the address hint text is appended to the generic message.
-                if (iErr == 3)
+                // For a format error, the address hint text is appended to the generic message.
+                if (iErr == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT)
                 {
                     itmAddrChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr] + Properties.Resources.ErrTipDTLAddr;
                 }
@@ -317,7 +317,7 @@ namespace ElroTia.Item
             if (bError)
             {
                 dataCodeChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr];
-                if (iErr == 3)
+                if (iErr == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT)
                 {
                     dataCodeChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr] + Properties.Resources.ErrTipDLTDCode;
                 }
@@ -339,10 +339,10 @@ namespace ElroTia.Item
             strExtraA = strExtraA.Trim();
 
             int iErr;
-            // Entries 1 and 3 take a decimal number: an optional minus sign, no leading zeros, and
+            // Rate and linear take a decimal number: an optional minus sign, no leading zeros, and
             // an optional fraction. For example, "-12.5" and "0.3" pass, while "012" and "1."
             // fail.
-            if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[1]) || itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[3]))
+            if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_RATE]) || itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 iErr = ConfFormGuide.DetectTextFormat(strExtraA, @"^[-]?(0|[1-9][0-9]*)([.][0-9]+)?$", 19, out bError);
 
@@ -350,7 +350,7 @@ namespace ElroTia.Item
                 if (bError)
                 {
                     extraAChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr];
-                    if (iErr == 3)
+                    if (iErr == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT)
                     {
                         extraAChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr] + Properties.Resources.ErrTipIntOrF;
                     }
@@ -358,7 +358,7 @@ namespace ElroTia.Item
                     return false;
                 }
             }
-            else if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[2]))
+            else if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_MASK]))
             {
                 // Entry 2 takes a hex value with a "0x" or "0X" prefix, using 10 as the length
                 // argument. For example, "0xFFFFFFFF" is 10 characters.
@@ -368,7 +368,7 @@ namespace ElroTia.Item
                 if (bError)
                 {
                     extraAChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr];
-                    if (iErr == 3)
+                    if (iErr == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT)
                     {
                         extraAChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr] + Properties.Resources.ErrTipHex;
                     }
@@ -394,7 +394,7 @@ namespace ElroTia.Item
 
             // Value B is checked only for entry 3. For every other entry, B is saved as an empty
             // string.
-            if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[3]))
+            if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 int iErr = ConfFormGuide.DetectTextFormat(strExtraB, @"^[-]?(0|[1-9][0-9]*)([.][0-9]+)?$", 19, out bError);
 
@@ -402,7 +402,7 @@ namespace ElroTia.Item
                 if (bError)
                 {
                     extraBChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr];
-                    if (iErr == 3)
+                    if (iErr == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT)
                     {
                         extraBChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr] + Properties.Resources.ErrTipIntOrF;
                     }
@@ -432,9 +432,9 @@ namespace ElroTia.Item
             if (bError)
             {
                 itmFreqChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr];
-                // For codes 3 and 4, the allowed range is appended to the message, for example
+                // For format and range errors, the allowed range is appended to the message, for example
                 // "(min~4294967295)".
-                if (iErr == 3 || iErr == 4)
+                if (iErr == (int)ConfFormGuide.bINPUTERROR.DATAFORMAT || iErr == (int)ConfFormGuide.bINPUTERROR.OUTOFRANGE)
                 {
                     itmFreqChkLabel.Text = "*" + ConfFormGuide.s_dicError[iErr] + "(" + SESettings.Default.ItemFreqMin.ToString()
                         + "~" + uint.MaxValue.ToString() + ")";
@@ -486,12 +486,12 @@ namespace ElroTia.Item
             m_cGItem.ItmType = itmTypeComboBox.Text;
 
             m_cGItem.Mathop = itmOPComboBox.Text;
-            if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[3]))
+            if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 m_cGItem.MathValA = extraATextBox.Text.Trim();
                 m_cGItem.MathValB = extraBTextBox.Text.Trim();
             }
-            else if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[0]))
+            else if (itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_NONE]))
             {
                 // Values of the disabled boxes are cleared so that the record never carries values
                 // the chosen entry does not use.
@@ -641,7 +641,7 @@ namespace ElroTia.Item
         {
             // Changing the entry hides both error labels, since earlier errors may belong to a
             // value the new entry no longer checks. The text in the boxes is left as it was.
-            if ((sender as ComboBox).Text.Equals(ItemGridData.s_dicExtra[3]))
+            if ((sender as ComboBox).Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 this.extraBTextBox.Enabled = true;
                 this.extraATextBox.Enabled = true;
@@ -649,7 +649,7 @@ namespace ElroTia.Item
                 this.extraAChkLabel.Visible = false;
                 this.extraBChkLabel.Visible = false;
             }
-            else if ((sender as ComboBox).Text.Equals(ItemGridData.s_dicExtra[0]))
+            else if ((sender as ComboBox).Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_NONE]))
             {
                 // Entry 0 disables both boxes. Their text is kept on screen but is cleared when
                 // saved.

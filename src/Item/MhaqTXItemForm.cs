@@ -71,14 +71,14 @@ namespace ElroTia.Item
             // Index 3 of s_dicExtra takes two values, index 0 takes none, and every other
             // operation takes only value A; the same three-way split is repeated in OKButton_Click
             // and itmOPComboBox_SelectionChangeCommitted, so all three must change together.
-            if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[3]))
+            if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 this.extraATextBox.Enabled = true;
                 this.extraBTextBox.Enabled = true;
                 this.extraATextBox.Text = cGItem.MathValA;
                 this.extraBTextBox.Text = cGItem.MathValB;
             }
-            else if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[0]))
+            else if (cGItem.Mathop.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_NONE]))
             {
                 this.extraATextBox.Enabled = false;
                 this.extraBTextBox.Enabled = false;
@@ -215,8 +215,8 @@ namespace ElroTia.Item
             int nRes = 0;
             // Operations 1 and 3 take a decimal value A of up to 19 characters, such as "-12.5";
             // leading zeros like "012" and a bare "." are refused.
-            if (this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[1]) ||
-                this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[3]))
+            if (this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_RATE]) ||
+                this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 nRes = ConfFormGuide.DetectTextFormat(str, @"^[-]?(0|[1-9][0-9]*)([.][0-9]+)?$", 19, out bOccur);
                 //显示检查结果
@@ -231,7 +231,7 @@ namespace ElroTia.Item
                     return false;
                 }
             }
-            else if (this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[2]))
+            else if (this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_MASK]))
             {
                 // This pattern has no leading ^, so whether text before "0x" is accepted depends
                 // on how DetectTextFormat matches; the limit is 10 characters, e.g. "0xFFFFFFFF".
@@ -261,7 +261,7 @@ namespace ElroTia.Item
             string str = this.extraBTextBox.Text;
             str = str.Trim();
             int nRes = 0;
-            if (this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[3]))
+            if (this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 nRes = ConfFormGuide.DetectTextFormat(str, @"^[-]?(0|[1-9][0-9]*)([.][0-9]+)?$", 19, out bOccur);
                 //显示检查结果
@@ -325,12 +325,12 @@ namespace ElroTia.Item
             m_cGItem.Mathop = this.itmOPComboBox.Text;
             // Values for unused fields are cleared rather than kept, so switching to an operation
             // with fewer values drops the old ones from the item.
-            if (this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[3]))
+            if (this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 m_cGItem.MathValA = this.extraATextBox.Text.Trim();
                 m_cGItem.MathValB = this.extraBTextBox.Text.Trim();
             }
-            else if (this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[0]))
+            else if (this.itmOPComboBox.Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_NONE]))
             {
                 m_cGItem.MathValA = "";
                 m_cGItem.MathValB = "";
@@ -379,7 +379,7 @@ namespace ElroTia.Item
         /// </summary>
         private void itmOPComboBox_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            if (((ComboBox)sender).Text.Equals(ItemGridData.s_dicExtra[3]))
+            if (((ComboBox)sender).Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_LINEAR]))
             {
                 this.extraBTextBox.Enabled = true;
                 this.extraATextBox.Enabled = true;
@@ -387,7 +387,7 @@ namespace ElroTia.Item
                 this.extraBChkLabel.Visible = false;
                 return;
             }
-            if (((ComboBox)sender).Text.Equals(ItemGridData.s_dicExtra[0]))
+            if (((ComboBox)sender).Text.Equals(ItemGridData.s_dicExtra[(byte)ExtraType.E_EXTRA_NONE]))
             {
                 this.extraATextBox.Enabled = false;
                 this.extraBTextBox.Enabled = false;
