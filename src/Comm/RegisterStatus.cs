@@ -420,7 +420,7 @@ namespace ElroTia.Comm
             string strH = szData[iFirst++].ToString();
             string strMi = szData[iFirst++].ToString();
             string strS = ((ushort)((szData[iFirst] << 8) + szData[iFirst + 1])).ToString();
-            return strY + "/" + strM + "/" + strD + " " +strH+":"+strMi+":"+strS; ;
+            return strY + "/" + strM + "/" + strD + " " +strH+":"+strMi+":"+strS;
         }
 
         //485通信状态，一个字

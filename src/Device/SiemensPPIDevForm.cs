@@ -138,7 +138,7 @@ namespace ElroTia.Device
             {
                 return;
             }
-            ((SiemensPPIDevice)m_cDevice).Addr = (byte)byte.Parse(devStationTextBox.Text);
+            ((SiemensPPIDevice)m_cDevice).Addr = byte.Parse(devStationTextBox.Text);
             // The byte cast cannot truncate because CheckID caps the ID at 255.
             m_cDevice.DevID = (byte)uint.Parse(devIDTextBox.Text);
             m_cDevice.Name = devNameTextBox.Text;

@@ -193,7 +193,7 @@ namespace ElroTia.Item
                 // "0x00010100" gives key 0x00010100, which is in the list, so its name is shown
                 // and the box is locked.
                 this.dataCodeTextBox.Text = strCode;
-                this.dataCodeComboBox.Text = s_dicDataCode[(uint)uint.Parse(strCode.Substring(2, strCode.Length - 2), System.Globalization.NumberStyles.HexNumber)]; ;
+                this.dataCodeComboBox.Text = s_dicDataCode[uint.Parse(strCode.Substring(2, strCode.Length - 2), System.Globalization.NumberStyles.HexNumber)];
                 this.dataCodeTextBox.ReadOnly = true;
             }
 
