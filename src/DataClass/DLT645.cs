@@ -851,8 +851,7 @@ namespace ElroTia.DataClass
 
         public override object Clone()
         {
-            // Shallow copy: the clone shares m_cItem and m_lAttr with the original.
-            return (DLT645ItemGrid)this.MemberwiseClone();
+            return DeepCopy((DLT645ItemGrid)this.MemberwiseClone());
         }
 
         /// <summary>

@@ -88,8 +88,7 @@ namespace ElroTia.DataClass
         /// <returns>复制后的新对象</returns>
         public override object Clone()
         {
-            // This is a shallow copy, so the copy shares m_cItem and m_lAttr with the original.
-            return (Object)this.MemberwiseClone();
+            return DeepCopy((ItemGridData)this.MemberwiseClone());
         }
         protected override void init()
         {

@@ -246,6 +246,19 @@ namespace ElroTia.DataClass
             Report = cItem.Report;
         }
 
+        /// <summary>
+        /// give a memberwise copy its own item node and attribute list
+        /// </summary>
+        /// <param name="cCopy">the memberwise copy of this object</param>
+        /// <returns>cCopy</returns>
+        protected ItemGridData DeepCopy(ItemGridData cCopy)
+        {
+            cCopy.m_lAttr = new List<String>(m_lAttr);
+            cCopy.m_cItem = ItemNode.CreateItem(m_cItem.TypeTag, m_cItem.Seq);
+            cCopy.m_cItem.Assign(m_cItem);
+            return cCopy;
+        }
+
         #endregion //protected method
     }
 }

@@ -472,7 +472,7 @@ namespace ElroTia.DataClass
 
         public override object Clone()
         {
-            return (MhaqTXItemGrid)this.MemberwiseClone();
+            return DeepCopy((MhaqTXItemGrid)this.MemberwiseClone());
         }
 
         /// <summary>

@@ -185,8 +185,7 @@ namespace ElroTia.DataClass
         /// <returns>复制后的新对象</returns>
         public override object Clone()
         {
-            // This is a shallow copy, so m_cItem and m_lAttr are shared with the original.
-            return (Object)this.MemberwiseClone();
+            return DeepCopy((ItemGridData)this.MemberwiseClone());
         }
         /// <summary>
         /// 转换成存储点表的存储结构，用于点表存储转换

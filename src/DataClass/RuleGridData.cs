@@ -133,9 +133,13 @@ namespace ElroTia.DataClass
         
         public object Clone()
         {
-            // Shallow copy. The clone shares m_cRule and m_lAttr with the original, so GenRuleNode
-            // or ToStrArr on either one affects both.
-            return this.MemberwiseClone();
+            // The clone gets its own rule node and attribute list, so editing it leaves the
+            // original as it was.
+            RuleGridData cCopy = (RuleGridData)this.MemberwiseClone();
+            cCopy.m_lAttr = new List<string>(m_lAttr);
+            cCopy.m_cRule = new RuleNode();
+            cCopy.m_cRule.Assign(m_cRule);
+            return cCopy;
         }
 
         /// <summary>

@@ -290,7 +290,7 @@ namespace ElroTia.DataClass
 
         public override object Clone()
         {
-            return (SiemensPPIItemGrid)MemberwiseClone();
+            return DeepCopy((SiemensPPIItemGrid)MemberwiseClone());
         }
 
         protected override void init()

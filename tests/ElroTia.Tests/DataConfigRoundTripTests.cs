@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ElroTia.Comm;
 using ElroTia.DataClass;
 using Xunit;
@@ -330,6 +331,33 @@ namespace ElroTia.Tests
             ModbusRTUItem cItm = (ModbusRTUItem)cBack.ChannelList[0].DevList[0].ItemList[0];
             Assert.Equal(new bool[] { false, true, true }, new bool[] { cItm.Report, cItm.RW, cItm.Edian });
             AssertExtra(cMath.Extra, ((MhaqTXItem)cBack.ChannelList[1].DevList[0].ItemList[0]).Extra);
+        }
+
+        /// <summary>
+        /// The grid keeps a copy of each edited row (Clone); changing the copy must leave the
+        /// row it came from, and the stored item and rule, as they were.
+        /// </summary>
+        [Fact]
+        public void EditingACopiedRowLeavesTheOriginal()
+        {
+            DataConfig cConf = new DataConfig(true);
+            DeviceNode cDev = AddDevice(AddChannel(cConf, "FX-SERIAL", 1), 1);
+            AddItem<FXSerialItem>(cDev, "a", "", 3, 60000, true, false).Addr = "D100";
+            FXSerialItemGrid cRow = (FXSerialItemGrid)ItemGridData.CreateGridData(cDev.ItemList[0]);
+            List<string> lAttr = cRow.ToStrArr();
+            FXSerialItemGrid cCopy = (FXSerialItemGrid)cRow.Clone();
+            cCopy.ItmName = "b";
+            cCopy.ItmAddr = "D200";
+            cCopy.ToStrArr();
+            cCopy.GenItemNode();
+            Assert.Equal(new[] { "a", "D100" }, new[] { lAttr[0], lAttr[2] });
+            Assert.Equal("D100", ((FXSerialItem)cDev.ItemList[0]).Addr);
+
+            RuleGridData cRule = new RuleGridData(AddRule(cDev, "a"));
+            RuleGridData cRuleCopy = (RuleGridData)cRule.Clone();
+            cRuleCopy.CoeL1 = "7";
+            cRuleCopy.GenRuleNode();
+            Assert.Equal("-1.5", cDev.RuleList[0].L1);
         }
 
         /// <summary>
