@@ -20,9 +20,8 @@ namespace ElroTia.DataClass
 
         /// <summary>
         /// Parses text such as "DLT645-1997 V1.10": the part before the first space becomes
-        /// VerType, the part after it must be "&lt;int&gt;.&lt;int&gt;". Only the leading 'V' case
-        /// is not handled by int.Parse, so a token like "V1.10" throws FormatException, while
-        /// "1.10" gives HeadVersion 1 and SubVersion 10.
+        /// VerType, the part after it is "&lt;int&gt;.&lt;int&gt;" with or without a leading 'V',
+        /// so "V1.10" and "1.10" both give HeadVersion 1 and SubVersion 10.
         /// </summary>
         public VerInfo(string strVer)
         {
@@ -32,9 +31,9 @@ namespace ElroTia.DataClass
             // With no space in the string, both version numbers stay 0 and only VerType is set.
             if (1 < arrData.Length)
             {
-                HeadVersion = int.Parse(arrData[1].Split('.')[0]);
+                HeadVersion = int.Parse(arrData[1].TrimStart('V').Split('.')[0]);
                 // A second token without a '.' throws IndexOutOfRangeException here.
-                SubVersion = int.Parse(arrData[1].Split('.')[1]);
+                SubVersion = int.Parse(arrData[1].TrimStart('V').Split('.')[1]);
             }
         }
 

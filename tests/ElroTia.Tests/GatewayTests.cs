@@ -114,6 +114,18 @@ namespace ElroTia.Tests
             }
         }
 
+        /// <summary>
+        /// The downloads read the gateway's version and check the system error only from
+        /// "ver 99.99" on; a version written "DLT645-1997 V1.10" must compare too.
+        /// </summary>
+        [Fact]
+        public void DownloadComparesAVersionWithALeadingV()
+        {
+            VerInfo cValidVer = new VerInfo("ver 99.99");
+            Assert.False(new VerInfo("DLT645-1997 V1.10") >= cValidVer);
+            Assert.True(new VerInfo("DLT645-2007 V100.2") >= cValidVer);
+        }
+
         [Fact]
         public void RegisterReadAndTheNoReplyError()
         {
