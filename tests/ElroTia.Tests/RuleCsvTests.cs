@@ -28,7 +28,7 @@ namespace ElroTia.Tests
             List<RuleGridData> lRules = new List<RuleGridData>
             {
                 new RuleGridData(1) { RuleName = "越限, \"高\"", ItemRef = "温度", RuleType = RuleGridData.s_dicRule[9], CoeL1 = "-1.5", CoeL2 = "20",
-                    RuleLvl = RuleGridData.s_dicLevel[11], RuleNote = "备注" },
+                    RuleLvl = RuleGridData.s_dicLevel[11], RuleNote = "备\r\n注" },
                 new RuleGridData(2) { RuleName = "断开", ItemRef = "开关", RuleType = RuleGridData.s_dicRule[2], CoeL1 = "0", CoeL2 = "",
                     RuleLvl = RuleGridData.s_dicLevel[8], RuleNote = "" }
             };
